@@ -3,6 +3,8 @@ using System.Linq;
 using System.Management;
 using System.Threading;
 using System.Windows.Forms;
+using ProcedureLib;
+using AssistantLib;
 
 namespace SingleChannelECG
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using eJetMicro2CSharp;
 using ProcedureLib;
+using AssistantLib;
 using ZedGraph;
 
 namespace SingleChannelECG

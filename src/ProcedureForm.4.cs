@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using System.Threading;
 using eJetMicro2CSharp;
 using ProcedureLib;
+using AssistantLib;
 
 namespace SingleChannelECG
 {

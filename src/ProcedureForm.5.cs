@@ -7,7 +7,6 @@ using ProcedureLib;
 
 using AssistantLib;
 
-using eJET;
 
 
 namespace SingleChannelECG

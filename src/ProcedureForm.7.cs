@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ProcedureLib;
+using AssistantLib;
 using System.Management;
 using System.Security.Cryptography;
 

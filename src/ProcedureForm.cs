@@ -1,8 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using RunScript;
-using MECGControl;
+using AssistantLib;
 using ProcedureLib;
 
 namespace SingleChannelECG
