@@ -1075,14 +1075,14 @@ namespace SingleChannelECG
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null)
+            if (disposing && T1 != null)
             {
                 T1.Stop();
                 // Stop sets Enabled to false synchronously, so this loop does not spin.
                 while (T1.Enabled)
                 { }       // This will ensure that T1 is not enabled before it is disposed
  
-                components.Dispose();
+                if (components != null) components.Dispose();
             }
             base.Dispose(disposing);
         }

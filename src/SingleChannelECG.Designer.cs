@@ -93,13 +93,15 @@ namespace SingleChannelECG
             this.PacingAmp = NewNumeric(this.groupPacing, "Pacing Amplitude (mV)", 1, -700, 700, 0);
             this.PacingDuration = NewNumeric(this.groupPacing, "Pacing Duration (ms)", 2, 0, 10, 1);
             this.TWaveAmp = NewNumeric(this.groupPacing, "T Wave Amplitude (mV)", 3, 0, 5, 2);
-            this.PacingOvershootTC = NewNumeric(this.groupPacing, "Overshoot Time Constant (ms)", 4, 0, 100, 0);
+            this.PacingOvershootTC = NewNumeric(this.groupPacing, "Overshoot TC (ms)", 4, 0, 100, 0);
             this.PacingRate = NewNumeric(this.groupPacing, "Pacing Rate (BPM)", 5, 0, 300, 0);
             this.PacingSyncStatus = NewCheck(this.groupPacing, "Synchronized with main function", 10, 168);
             this.PacingSyncStatus.Width = 230;
             this.PacingSinglePulse = NewRadio(this.groupPulse, "Single Pulse", 0, 0);
             this.PacingDouble150ms = NewRadio(this.groupPulse, "Double Pulse (150 ms advanced)", 0, 24);
             this.PacingDouble250ms = NewRadio(this.groupPulse, "Double Pulse (250 ms advanced)", 0, 48);
+            this.PacingDouble150ms.Width = 230;
+            this.PacingDouble250ms.Width = 230;
             this.groupPulse.Location = new System.Drawing.Point(10, 192);
             this.groupPulse.Size = new System.Drawing.Size(230, 72);
             this.groupPacing.Controls.Add(this.groupPulse);
@@ -113,9 +115,14 @@ namespace SingleChannelECG
             this.Baseline1V = NewCheck(this.groupNoise, "Baseline 1 V", 10, 48);
             this.Noise100uV = NewCheck(this.groupNoise, "Noise 100 uV", 120, 48);
             this.N50Hz = NewRadio(this.groupMains, "50 Hz", 0, 0);
-            this.N60Hz = NewRadio(this.groupMains, "60 Hz", 58, 0);
-            this.N80Hz = NewRadio(this.groupMains, "80 Hz", 116, 0);
-            this.N100Hz = NewRadio(this.groupMains, "100 Hz", 174, 0);
+            this.N60Hz = NewRadio(this.groupMains, "60 Hz", 56, 0);
+            this.N80Hz = NewRadio(this.groupMains, "80 Hz", 112, 0);
+            this.N100Hz = NewRadio(this.groupMains, "100 Hz", 168, 0);
+            foreach (System.Windows.Forms.RadioButton mains in new[] { this.N50Hz, this.N60Hz, this.N80Hz, this.N100Hz })
+            {
+                mains.Width = 56;
+            }
+            this.N100Hz.Width = 66;
             this.groupMains.Location = new System.Drawing.Point(10, 72);
             this.groupMains.Size = new System.Drawing.Size(235, 24);
             this.groupNoise.Controls.Add(this.groupMains);
@@ -191,11 +198,11 @@ namespace SingleChannelECG
             int y = 20 + row * 24;
             System.Windows.Forms.Label label = new System.Windows.Forms.Label();
             label.Location = new System.Drawing.Point(10, y + 2);
-            label.Size = new System.Drawing.Size(150, 20);
+            label.Size = new System.Drawing.Size(165, 20);
             label.Text = text;
             System.Windows.Forms.NumericUpDown numeric = new System.Windows.Forms.NumericUpDown();
-            numeric.Location = new System.Drawing.Point(160, y);
-            numeric.Size = new System.Drawing.Size(80, 20);
+            numeric.Location = new System.Drawing.Point(175, y);
+            numeric.Size = new System.Drawing.Size(65, 20);
             numeric.DecimalPlaces = decimals;
             numeric.Increment = decimals == 0 ? 1 : 0.1m;
             numeric.Minimum = min;
@@ -221,7 +228,7 @@ namespace SingleChannelECG
         {
             System.Windows.Forms.RadioButton radio = new System.Windows.Forms.RadioButton();
             radio.Location = new System.Drawing.Point(x, y);
-            radio.Size = new System.Drawing.Size(230, 22);
+            radio.Size = new System.Drawing.Size(190, 22);
             radio.Text = text;
             radio.CheckedChanged += new System.EventHandler(this.Output_Changed);
             parent.Controls.Add(radio);
@@ -231,7 +238,7 @@ namespace SingleChannelECG
         private void NewButton(System.Windows.Forms.Button button, string text, int x, int y, System.EventHandler click)
         {
             button.Location = new System.Drawing.Point(x, y);
-            button.Size = new System.Drawing.Size(120, 24);
+            button.Size = new System.Drawing.Size(125, 24);
             button.Text = text;
             button.Click += click;
         }

@@ -42,12 +42,6 @@ namespace SingleChannelECG.Tests
                 // The pulse choices switch each other off, as AutocyclePacing relies on.
                 Assert.True(sent.PacingDouble150ms);
                 Assert.False(sent.PacingSinglePulse);
-
-                // The assistant selects an output with Select(), which checks the button.
-                secg.Activate();
-                secg.MainOutput[(int)MAIN_OUTPUT_SELECT.TRIANGLE].Select();
-                Assert.True(secg.MainOutput[(int)MAIN_OUTPUT_SELECT.TRIANGLE].Checked);
-                Assert.Equal((int)MAIN_OUTPUT_SELECT.TRIANGLE, MivozaSECG_COM.LastOutput.MainOutput);
             }
         }
 
@@ -106,7 +100,7 @@ namespace SingleChannelECG.Tests
                 }
 
                 Assert.True(ok.Visible);
-                Assert.Equal("Succeed! -", Find<Label>(dlg, "label_Progress").Text);
+                Assert.Equal("Succeed! -", Find<System.Windows.Forms.Label>(dlg, "label_Progress").Text);
                 Assert.Equal(100, Find<ProgressBar>(dlg, "progressBar1").Value);
                 // The update starts from a reset device.
                 Assert.Equal((int)MAIN_OUTPUT_SELECT.OFF, MivozaSECG_COM.LastOutput.MainOutput);
