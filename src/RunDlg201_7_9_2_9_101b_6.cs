@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ProcedureLib;
 using System.Threading;
+using System.Runtime.CompilerServices;
 
 
 namespace SingleChannelECG
@@ -185,15 +186,15 @@ namespace SingleChannelECG
             {
                 if (rbtnDisplay20.Checked)
                 {
-                    m_Parent.DisplayResChange(DISPLAY.RESOLUTION20);
+                    ParentDisplayResChange(DISPLAY.RESOLUTION20);
                 }
                 else if (rbtnDisplay10.Checked)
                 {
-                    m_Parent.DisplayResChange(DISPLAY.RESOLUTION10);
+                    ParentDisplayResChange(DISPLAY.RESOLUTION10);
                 }
                 else if (rbtnDisplay4.Checked)
                 {
-                    m_Parent.DisplayResChange(DISPLAY.RESOLUTION4);
+                    ParentDisplayResChange(DISPLAY.RESOLUTION4);
                 }
             }
 
@@ -238,8 +239,28 @@ namespace SingleChannelECG
             this.btn_start_resume.Enabled = false;
             if (m_Parent != null)
             {
-                ((ProcedureForm)m_Parent).SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
+                ParentOutputOff();
             }
+        }
+
+        // ProcedureForm can't be loaded under Mono (it holds WPF hosts), so its members are
+        // reached only through these methods, which are compiled only when that parent is set.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ParentDisplayResChange(DISPLAY eDisplay)
+        {
+            m_Parent.DisplayResChange(eDisplay);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ParentOutputOff()
+        {
+            m_Parent.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int ParentTp()
+        {
+            return m_Parent.formSECG.tp;
         }
 
         private void timer_countdown_Tick(object sender, EventArgs e)
@@ -282,9 +303,9 @@ namespace SingleChannelECG
                 // The output is cut 31 seconds before formSECG.tp. For example, with tp = 60 it
                 // goes off once the count reaches 30, since 30 + 31 = 61 > 60. It is then switched
                 // off again on every later tick. This applies only under a ProcedureForm parent.
-                if (m_Parent != null && secondCount + 31 > ((ProcedureForm)m_Parent).formSECG.tp)
+                if (m_Parent != null && secondCount + 31 > ParentTp())
                 {
-                    ((ProcedureForm)m_Parent).SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
+                    ParentOutputOff();
                 }
             }
         }

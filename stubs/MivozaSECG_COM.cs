@@ -52,16 +52,18 @@ namespace MivoZaSECG_COM
         /// </summary>
         public static void BurnBinFile(IntPtr progress)
         {
-            ProgressCallback report = (ProgressCallback)Marshal.GetDelegateForFunctionPointer(progress, typeof(ProgressCallback));
+            // Mono hands back the caller's own delegate for a pointer made from one, so it is
+            // invoked without a cast to this signature's type.
+            Delegate report = Marshal.GetDelegateForFunctionPointer(progress, typeof(ProgressCallback));
             for (int state = 1; state <= 4; state++)
             {
                 for (int percent = 0; percent <= 100; percent += 20)
                 {
-                    report(state, percent);
+                    report.DynamicInvoke(state, percent);
                     Thread.Sleep(10);
                 }
             }
-            report(5, 0);
+            report.DynamicInvoke(5, 0);
         }
     }
 }
