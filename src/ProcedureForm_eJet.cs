@@ -71,17 +71,7 @@ namespace SingleChannelECG
 
         private void btnAutoCycle_Click(object sender, EventArgs e)
         {
-            AutocyclePacing form;
-            try
-            {
-                form = new AutocyclePacing((int)numMasterAid.Value, this);
-            }
-            catch (Exception ex)
-            {
-                // The stored selection could not be read from the eJet database.
-                MessageBox.Show(ex.Message, Text);
-                return;
-            }
+            AutocyclePacing form = new AutocyclePacing((int)numMasterAid.Value, this);
             form.SECG = formSECG;
             WindowState = FormWindowState.Minimized;
             form.Show();

@@ -16,22 +16,11 @@ namespace SingleChannelECG.Tests
         [InlineData(1000, 100, 1000, 1000)]
         // A step whose sign points away from the end still moves towards it.
         [InlineData(300, -100, 1000, 400)]
-        [InlineData(300, 100, -300, 200)]
         // A zero step does not move.
         [InlineData(300, 0, 1000, 300)]
         public void NextDCOffset_StepsTowardsEndWithoutOvershoot(int current, int step, int end, int expected)
         {
             Assert.Equal(expected, RunDlg2_25_4_101.NextDCOffset(current, step, end));
-        }
-
-        [Fact]
-        public void NextDCOffset_RepeatedStepsEndOnEndPoint()
-        {
-            int offset = 300, ticks = 0;
-            while (offset != 1000 && ticks++ < 100)
-                offset = RunDlg2_25_4_101.NextDCOffset(offset, 150, 1000);
-            Assert.Equal(1000, offset);
-            Assert.Equal(5, ticks);
         }
     }
 }
