@@ -108,6 +108,27 @@ namespace SingleChannelECG.Tests
         }
 
         [Fact]
+        public void ListButtonsPlayTheirIecWaveformNumber()
+        {
+            // Button n of the list selects the number ProcedureForm.SpecialWaveformSetting gives
+            // the same name: after the 2-51 heading, "CAL10000 (2mVpp)" is IEC251W 1.
+            m_Form.SpecialButtons.Single(b => b.Text == "CAL10000 (2mVpp)").PerformClick();
+            Assert.Equal("IEC251W", MivozaSECG_COM.LastOutput.SpecialWaveForm);
+            Assert.Equal(1, MivozaSECG_COM.LastOutput.SpecialWaveFormNo);
+            Assert.Equal(8, MivozaSECG_COM.LastOutput.MainOutput);
+
+            // The click closed the window, as choosing a waveform does: open it again.
+            using (SpecialWaveforms form = new SpecialWaveforms(true) { SECG = m_Main })
+            {
+                form.Show();
+                form.SpecialButtons.Single(b => b.Text == "AAMI 3B - IEC A2").PerformClick();
+            }
+            Assert.Equal("IEC227W", MivozaSECG_COM.LastOutput.SpecialWaveForm);
+            Assert.Equal(1, MivozaSECG_COM.LastOutput.SpecialWaveFormNo);
+            Assert.Equal("AAMI 3B - IEC A2", m_Main.SelectedSpecialWaveform.Text);
+        }
+
+        [Fact]
         public void AtcFileGivesSamplesAndPeak()
         {
             short[] samples = { 0, 120, -900, 450, 30 };
