@@ -168,7 +168,7 @@ namespace SingleChannelECG
                         case 1: y = amp / 2 * Math.Sin(2 * Math.PI * phase); break;
                         case 2: y = amp * (phase < 0.5 ? 2 * phase : 2 - 2 * phase) - amp / 2; break;
                         case 3: y = phase < 0.5 ? amp / 2 : -amp / 2; break;
-                        case 4: y = phase * freq < width ? amp / 2 : -amp / 2; break;
+                        case 4: y = phase / freq < width ? amp / 2 : -amp / 2; break;
                         case 5: y = phase / freq < width ? amp : 0; break;
                         default:
                             double position = phase / freq / width;
