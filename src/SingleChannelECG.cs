@@ -235,7 +235,8 @@ namespace SingleChannelECG
 
         private void btnUpdateFW_Click(object sender, EventArgs e)
         {
-            new UpdateFWDlg().ShowDialog();
+            if (new UpdateFWDlg().ShowDialog() == DialogResult.OK)
+                Application.Exit();
         }
     }
 }

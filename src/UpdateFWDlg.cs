@@ -114,6 +114,8 @@ namespace SingleChannelECG
 
         private void button_OK_Click(object sender, EventArgs e)
         {
+            // The caller ends the program on OK too: under Mono, Exit ends only this dialog's loop.
+            DialogResult = DialogResult.OK;
             Application.Exit();
         }
     }
