@@ -20,7 +20,7 @@ namespace SingleChannelECG
             // Only these three values select a waveform (RUN_2_25_4_102_3_2).
             string strWave = nCal == 10000 ? "CAL10000 (2mVpp)" : nCal == 20000 ? "CAL20000 (4mVpp)"
                 : nCal == 50000 ? "CAL50000 (10mVpp)" : "CAL" + nCal + ": not a calibration waveform, none selected";
-            labelSetting.Text = p_eLead.ToString().Replace("Lead_", "") + ": Special waveform " + strWave;
+            labelSetting.Text = RunDlg2_27_1_101_1.OutputLeads[(int)p_eLead] + ": Special waveform " + strWave;
 
             RunDlgText.Translate(this);
             labelPass.Text = RunDlgText.Pick(

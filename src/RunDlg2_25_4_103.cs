@@ -18,7 +18,7 @@ namespace SingleChannelECG
             m_Parent = p_Parent;
 
             labelSetting.Text = string.Format("{0}: Sine 3 mV, {1} Hz ({2} BPM)\r\nDC offset {3} mV, input impedance 620 kΩ // 4.7 nF: {4}",
-                p_eLead.ToString().Replace("Lead_", ""), dFreq_Hz, (int)(dFreq_Hz * 60.0), nDCOffset, bInputImpedance ? "on" : "off");
+                RunDlg2_27_1_101_1.OutputLeads[(int)p_eLead], dFreq_Hz, (int)(dFreq_Hz * 60.0), nDCOffset, bInputImpedance ? "on" : "off");
 
             RunDlgText.Translate(this);
             labelPass.Text = RunDlgText.Pick(

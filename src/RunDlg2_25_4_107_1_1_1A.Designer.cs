@@ -19,6 +19,8 @@ namespace SingleChannelECG
         {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.labelSetting = new System.Windows.Forms.Label();
+            this.labelFreq = new System.Windows.Forms.Label();
+            this.numFreq = new System.Windows.Forms.NumericUpDown();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.labelPass = new System.Windows.Forms.Label();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -29,14 +31,17 @@ namespace SingleChannelECG
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numFreq)).BeginInit();
             this.SuspendLayout();
             // 
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.labelSetting);
+            this.groupBox1.Controls.Add(this.labelFreq);
+            this.groupBox1.Controls.Add(this.numFreq);
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(460, 75);
+            this.groupBox1.Size = new System.Drawing.Size(460, 105);
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Setting";
             // 
@@ -46,11 +51,25 @@ namespace SingleChannelECG
             this.labelSetting.Name = "labelSetting";
             this.labelSetting.Size = new System.Drawing.Size(440, 45);
             // 
+            // labelFreq
+            // 
+            this.labelFreq.Location = new System.Drawing.Point(10, 74);
+            this.labelFreq.Name = "labelFreq";
+            this.labelFreq.Size = new System.Drawing.Size(140, 20);
+            this.labelFreq.Text = "Frequency (Hz)";
+            // 
+            // numFreq
+            // 
+            this.numFreq.DecimalPlaces = 2;
+            this.numFreq.Location = new System.Drawing.Point(160, 72);
+            this.numFreq.Name = "numFreq";
+            this.numFreq.Size = new System.Drawing.Size(100, 22);
+            // 
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.labelPass);
             this.groupBox2.ForeColor = System.Drawing.Color.Blue;
-            this.groupBox2.Location = new System.Drawing.Point(12, 93);
+            this.groupBox2.Location = new System.Drawing.Point(12, 123);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(460, 80);
             this.groupBox2.TabStop = false;
@@ -68,7 +87,7 @@ namespace SingleChannelECG
             this.groupBox3.Controls.Add(this.rbtnDisplay4);
             this.groupBox3.Controls.Add(this.rbtnDisplay10);
             this.groupBox3.Controls.Add(this.rbtnDisplay20);
-            this.groupBox3.Location = new System.Drawing.Point(12, 179);
+            this.groupBox3.Location = new System.Drawing.Point(12, 209);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(340, 50);
             this.groupBox3.TabStop = false;
@@ -100,7 +119,7 @@ namespace SingleChannelECG
             // 
             // btnFinish
             // 
-            this.btnFinish.Location = new System.Drawing.Point(372, 195);
+            this.btnFinish.Location = new System.Drawing.Point(372, 225);
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new System.Drawing.Size(100, 30);
             this.btnFinish.Text = "Finish";
@@ -108,7 +127,7 @@ namespace SingleChannelECG
             // 
             // RunDlg2_25_4_107_1_1_1A
             // 
-            this.ClientSize = new System.Drawing.Size(484, 241);
+            this.ClientSize = new System.Drawing.Size(484, 271);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox3);
@@ -121,6 +140,7 @@ namespace SingleChannelECG
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.numFreq)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -128,6 +148,8 @@ namespace SingleChannelECG
 
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label labelSetting;
+        private System.Windows.Forms.Label labelFreq;
+        public System.Windows.Forms.NumericUpDown numFreq;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label labelPass;
         private System.Windows.Forms.GroupBox groupBox3;

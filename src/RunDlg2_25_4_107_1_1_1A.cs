@@ -6,27 +6,39 @@ namespace SingleChannelECG
 {
     /// <summary>
     /// Run dialog of 201.12.4.107.1.1.1 high frequency response, methods A to D (and A with manual
-    /// frequency steps, 'M'): the amplitude, band and scan state the run set up.
+    /// frequency steps, 'M'): the amplitude, band and scan state the run set up. With 'M',
+    /// numFreq steps the sine through the band.
     /// </summary>
     public partial class RunDlg2_25_4_107_1_1_1A : Form
     {
         private ProcedureForm m_Parent;
+        private decimal m_decAmplitude;
 
         public RunDlg2_25_4_107_1_1_1A(ProcedureForm p_Parent, LEAD_E p_eLead, bool bFreqScan, double dAmplitude, double dStartHz, double dStopHz,
             char cMethod, DISPLAY p_eDisplay)
         {
             InitializeComponent();
             m_Parent = p_Parent;
+            m_decAmplitude = (decimal)dAmplitude;
 
             // The run sweeps the band only when a scan is chosen and the steps are not manual; method A
             // with a scan chosen starts at the band's lower limit, every other sine is 10 Hz.
             bool bScan = bFreqScan && cMethod != 'M';
             Text = "201.12.4.107.1.1.1 High frequency response - Method " + (cMethod == 'M' ? "A (manual frequency steps)" : cMethod.ToString());
             labelSetting.Text = string.Format("{0}: {1} {2} mV{3}\r\nBand {4} Hz to {5} Hz: frequency scan {6}",
-                p_eLead.ToString().Replace("Lead_", ""), bScan ? "Frequency scan" : "Sine", dAmplitude,
+                RunDlg2_27_1_101_1.OutputLeads[(int)p_eLead], bScan ? "Frequency scan" : "Sine", dAmplitude,
                 bScan ? ", period 10 s" : string.Format(", {0} Hz", cMethod == 'M' && bFreqScan ? dStartHz : 10),
                 dStartHz, dStopHz, bScan ? "running" : "off");
             string strRange = (cMethod == 'D' ? "0" : cMethod == 'A' || cMethod == 'M' ? "0.9 Vref" : "0.7 Vref") + " < Vpp < 1.1 Vref";
+
+            labelFreq.Visible = numFreq.Visible = cMethod == 'M';
+            if (cMethod == 'M')
+            {
+                numFreq.Maximum = (decimal)dStopHz;
+                numFreq.Minimum = (decimal)dStartHz;
+                numFreq.Value = bFreqScan ? (decimal)dStartHz : 10;
+                numFreq.ValueChanged += numFreq_ValueChanged;
+            }
 
             RunDlgText.Translate(this);
             labelPass.Text = RunDlgText.Pick(
@@ -46,6 +58,11 @@ namespace SingleChannelECG
                     rbtnDisplay4.Checked = true;
                     break;
             }
+        }
+
+        private void numFreq_ValueChanged(object sender, EventArgs e)
+        {
+            m_Parent.SetParameter(m_decAmplitude, numFreq.Value, (int)(numFreq.Value * 60 + 0.5m));
         }
 
         private void btnFinish_Click(object sender, EventArgs e)

@@ -18,7 +18,7 @@ namespace SingleChannelECG
             m_Parent = p_Parent;
 
             labelSetting.Text = string.Format("{0}: Triangle pulse 1.5 mV, 1 Hz, pulse width {1} ms",
-                p_eLead.ToString().Replace("Lead_", ""), nPulseWidth);
+                RunDlg2_27_1_101_1.OutputLeads[(int)p_eLead], nPulseWidth);
 
             RunDlgText.Translate(this);
             labelPass.Text = RunDlgText.Pick(

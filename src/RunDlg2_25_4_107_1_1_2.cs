@@ -17,7 +17,7 @@ namespace SingleChannelECG
             InitializeComponent();
             m_Parent = p_Parent;
 
-            labelSetting.Text = p_eLead.ToString().Replace("Lead_", "") + ": Rectangular pulse 3 mV, 1 Hz, pulse width 100 ms";
+            labelSetting.Text = RunDlg2_27_1_101_1.OutputLeads[(int)p_eLead] + ": Rectangular pulse 3 mV, 1 Hz, pulse width 100 ms";
 
             RunDlgText.Translate(this);
             labelPass.Text = RunDlgText.Pick(

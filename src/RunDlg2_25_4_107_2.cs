@@ -20,7 +20,7 @@ namespace SingleChannelECG
 
             // A zero offset is not set by the run, so the common mode box is left as reset.
             labelSetting.Text = string.Format("{0}: Square {1} mV, 2 Hz; dynamic range {2} mV, 40 Hz\r\nDC offset {3} mV{4}\r\nRecording width {5} %",
-                p_eLead.ToString().Replace("Lead_", ""), decAmplitude, decDynamicAmp, nDCOffset,
+                RunDlg2_27_1_101_1.OutputLeads[(int)p_eLead], decAmplitude, decDynamicAmp, nDCOffset,
                 nDCOffset == 0 ? "" : bCommonMode ? ", common mode to RL/N" : ", not common mode", nPercent);
 
             RunDlgText.Translate(this);

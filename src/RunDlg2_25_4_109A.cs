@@ -17,7 +17,7 @@ namespace SingleChannelECG
             InitializeComponent();
             m_Parent = p_Parent;
 
-            labelSetting.Text = p_eLead.ToString().Replace("Lead_", "") + ": Sine 1 mV, 40 Hz\r\n" + (bVref
+            labelSetting.Text = RunDlg2_27_1_101_1.OutputLeads[(int)p_eLead] + ": Sine 1 mV, 40 Hz\r\n" + (bVref
                 ? "Reference run: no pacing"
                 : "Pacing 250 mV, 2 ms, 100 BPM, not synchronised with the sine wave");
 

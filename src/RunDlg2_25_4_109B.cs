@@ -17,7 +17,7 @@ namespace SingleChannelECG
             InitializeComponent();
             m_Parent = p_Parent;
 
-            labelSetting.Text = p_eLead.ToString().Replace("Lead_", "") + (bVref
+            labelSetting.Text = RunDlg2_27_1_101_1.OutputLeads[(int)p_eLead] + (bVref
                 ? ": Rectangular pulse 2 mV, pulse width 100 ms, 100 BPM\r\nReference run: no pacing"
                 : ": Rectangular pulse 0 mV, pulse width 100 ms, 100 BPM\r\nPacing 2 mV, 0.5 ms, 100 BPM");
 

@@ -20,6 +20,7 @@ namespace SingleChannelECG
             { "OK", "确定", "確定" },
             { "Amplitude (mV)", "振幅 (mV)", "振幅 (mV)" },
             { "DC Offset (mV)", "直流偏压 (mV)", "直流偏壓 (mV)" },
+            { "Frequency (Hz)", "频率 (Hz)", "頻率 (Hz)" },
             { "Waveform", "波形", "波形" },
             { "Seconds", "秒", "秒" },
             { "Stop", "停止", "停止" },

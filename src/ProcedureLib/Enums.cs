@@ -3,17 +3,17 @@ namespace ProcedureLib
     /// <summary>
     /// Simulator output leads and the ECG leads measured on the device under test. The RA..V6
     /// names and the Lead_ names are the same values: the run dialogs read them under the
-    /// second name.
+    /// second name. A run on lead I, II or III drives RA, LA or LL; 4.109 B's lead II drives RA.
     /// </summary>
     public enum LEAD_E
     {
         RA, LA, LL, V1, V2, V3, V4, V5, V6, RL,
-        LEAD_I, LEAD_II, LEAD_III,
-        ALL, Special,
+        LEAD_I = RA, LEAD_II = LA, LEAD_III = LL,
+        ALL = RL + 4, Special,
 
         Lead_RA = RA, Lead_LA = LA, Lead_LL = LL,
         Lead_V1 = V1, Lead_V2 = V2, Lead_V3 = V3, Lead_V4 = V4, Lead_V5 = V5, Lead_V6 = V6,
-        _II = LEAD_II,
+        _II = RA,
     }
 
     /// <summary>
