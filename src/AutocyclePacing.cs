@@ -1384,8 +1384,9 @@ namespace SingleChannelECG
 
             // The counters already point at the next combination once NextSetting has run, so the
             // settings are applied first and the counters are advanced afterwards, mirroring the
-            // order used in NextSetting.
+            // order used in NextSetting. Continue_Click resumes with the stepped pacing amplitude.
             ChangeSettingsOnMainScreen();
+            backupPacingAmp = (double)SECG.PacingAmp.Value;
             HighlightCurrentSettings();
 
             //以下改counter
@@ -1562,6 +1563,7 @@ namespace SingleChannelECG
             // combination's values to the simulator, so the display changes at once, then restored
             // below so the timer sequence continues from where it was.
             ChangeSettingsOnMainScreen();// 這是為了馬上改backward的數值而寫的,不然頁面不會變
+            backupPacingAmp = (double)SECG.PacingAmp.Value;
             for (int j = 0; j < ECGParameters.Length; j++)//將counter回到back-ward button push之前..
             {
                 ECGParameters[j].counter = counterBackup[j];
@@ -1613,10 +1615,10 @@ namespace SingleChannelECG
                 return;
             }
 
-            // Resets only the tally. The export starts from the current counters and stops at the
-            // first wrap of the last row, so unless the counters are at their starting point the
-            // list covers only part of the combinations.
+            // Counts the ticked combinations and starts every row at its first ticked box, so the
+            // export lists each of them once, up to the first wrap of the last row.
             ResetAndCountTotalTests();
+            GetAllParametersStartingPoint();
             try
             {
                 StreamWriter sw;

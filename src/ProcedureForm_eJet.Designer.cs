@@ -50,11 +50,9 @@ namespace SingleChannelECG
             // 
             this.numMasterAid.Location = new System.Drawing.Point(145, 26);
             this.numMasterAid.Maximum = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
-            this.numMasterAid.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numMasterAid.Name = "numMasterAid";
             this.numMasterAid.Size = new System.Drawing.Size(100, 20);
             this.numMasterAid.TabIndex = 0;
-            this.numMasterAid.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // btnAutoCycle
             // 

@@ -5,9 +5,9 @@ using ProcedureLib;
 namespace SingleChannelECG
 {
     /// <summary>
-    /// YY1079 window of the eJet online tests: starts the online auto cycle of a testing master and
-    /// the 201.7.9.2.9.101 b) 6 run, and sets the main window for them as ProcedureForm does. It
-    /// minimizes itself while one runs; the run restores it.
+    /// YY1079 window of the eJet online tests: starts the YY1079 auto cycle (built-in, or online
+    /// for a testing master) and the 201.7.9.2.9.101 b) 6 run, and sets the main window for them
+    /// as ProcedureForm does. It minimizes itself while one runs; the run restores it.
     /// </summary>
     public partial class ProcedureForm_eJet : Form
     {
@@ -20,8 +20,8 @@ namespace SingleChannelECG
             cboWaveform.SelectedIndex = 0;
 
             RunDlgText.Translate(this);
-            groupAutoCycle.Text = RunDlgText.Pick("Online Auto Cycle", "在线自动循环", "線上自動循環");
-            labelMasterAid.Text = RunDlgText.Pick("Testing master ID", "测试主档编号", "測試主檔編號");
+            groupAutoCycle.Text = RunDlgText.Pick("YY1079 Auto Cycle", "YY1079 自动循环", "YY1079 自動循環");
+            labelMasterAid.Text = RunDlgText.Pick("Master ID (0: built-in)", "主档编号 (0: 内建)", "主檔編號 (0: 內建)");
             btnAutoCycle.Text = RunDlgText.Pick("Start", "开始", "開始");
             btnRun101b6.Text = RunDlgText.Pick("Run", "执行", "執行");
         }
@@ -71,7 +71,9 @@ namespace SingleChannelECG
 
         private void btnAutoCycle_Click(object sender, EventArgs e)
         {
-            AutocyclePacing form = new AutocyclePacing((int)numMasterAid.Value, this);
+            // Master ID 0 runs the built-in YY1079 selection; any other reads the stored one.
+            AutocyclePacing form = numMasterAid.Value == 0 ? new AutocyclePacing("YY1079_2008_4_1_4", this)
+                : new AutocyclePacing((int)numMasterAid.Value, this);
             form.SECG = formSECG;
             WindowState = FormWindowState.Minimized;
             form.Show();

@@ -43,8 +43,11 @@ namespace SingleChannelECG.Tests
             return Field<Array>(form, "ECGParameters").Cast<object>().Select(p => Field<CheckBox[]>(p, "Selection")).ToArray();
         }
 
-        /// <summary>Runs action, closing each message box it shows; returns their captions.</summary>
-        private static List<string> Answering(Action action)
+        /// <summary>
+        /// Runs action, closing each message box it shows; returns their captions. A file dialog
+        /// gets file and its accept button.
+        /// </summary>
+        private static List<string> Answering(Action action, string file = null)
         {
             List<string> captions = new List<string>();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -52,7 +55,13 @@ namespace SingleChannelECG.Tests
                 timer.Tick += (s, e) =>
                 {
                     Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                    if (box != null)
+                    ComboBox name = box?.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name != null)
+                    {
+                        name.Text = file;
+                        ((Button)box.AcceptButton).PerformClick();
+                    }
+                    else if (box != null)
                     {
                         captions.Add(box.Text);
                         box.Close();
@@ -172,6 +181,29 @@ namespace SingleChannelECG.Tests
                 Assert.Equal(8, sent.MainOutput);
                 Assert.Equal("IEC227W", sent.SpecialWaveForm);
                 Assert.Equal(1, sent.SpecialWaveFormNo);
+            }
+        }
+
+        [Fact]
+        public void ExportBeforeStartWritesExactlyTheTickedCombinations()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "export_" + Guid.NewGuid().ToString("N") + ".txt");
+            using (SingleChannelECG main = new SingleChannelECG())
+            using (AutocyclePacing form = new AutocyclePacing("ACP") { SECG = main })
+            {
+                CheckBox[][] rows = Rows(form);
+                Call(form, "Clear_All_Click", form, EventArgs.Empty);
+                // 2 and -100 mV x 0.5 ms x synchronised and asynchronous x single x 10 ms x on.
+                foreach (CheckBox box in new[] { rows[0][0], rows[0][3], rows[1][1], rows[2][0], rows[2][1], rows[3][0], rows[4][2], rows[5][0] })
+                    box.Checked = true;
+
+                Answering(() => Call(form, "button_ExportCombi_Click", form, EventArgs.Empty), file);
+                Assert.Equal(4, Field<int>(form, "TotalTests"));
+                Func<int, int, string, string> line = (amp, sync, bpm) => string.Join("\t", rows[0][amp].Text, rows[1][1].Text,
+                    rows[2][sync].Text, rows[3][0].Text, rows[4][2].Text, rows[5][0].Text, bpm);
+                string[] written = System.IO.File.ReadAllLines(file);
+                System.IO.File.Delete(file);
+                Assert.Equal(new[] { line(0, 0, "60"), line(3, 0, "60"), line(0, 1, "30"), line(3, 1, "30") }, written.Skip(1));
             }
         }
 
