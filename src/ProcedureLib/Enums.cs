@@ -9,7 +9,7 @@ namespace ProcedureLib
     {
         RA, LA, LL, V1, V2, V3, V4, V5, V6, RL,
         LEAD_I = RA, LEAD_II = LA, LEAD_III = LL,
-        ALL = RL + 4, Special,
+        ALL = 13, Special,
 
         Lead_RA = RA, Lead_LA = LA, Lead_LL = LL,
         Lead_V1 = V1, Lead_V2 = V2, Lead_V3 = V3, Lead_V4 = V4, Lead_V5 = V5, Lead_V6 = V6,
