@@ -576,19 +576,19 @@ namespace SingleChannelECG
                 Back_ward.Visible = true;
                 After_ward.Visible = true;
             }
-            T1.Enabled = false;
-            // Saves the first checked output channel and the pacing amplitude so that
-            // Continue_Click and the step buttons can restore them after the simulator is
-            // silenced.
-            for (int i = 0; i < SECG.MainOutput.Length; i++)
+            // Saves the first checked output channel and the pacing amplitude of a running test so
+            // that Continue_Click and the step buttons can restore them after the simulator is
+            // silenced; a second Stop keeps what the first one saved.
+            for (int i = 0; i < SECG.MainOutput.Length && T1.Enabled; i++)
             {
                  if (SECG.MainOutput[i].Checked)
                  {
                     backupMainOutput = i;
+                    backupPacingAmp = (double)SECG.PacingAmp.Value;
                     break;
                  }
             }
-            backupPacingAmp = (double)SECG.PacingAmp.Value;
+            T1.Enabled = false;
             SECG.MainOutput[0].Checked = true;
             SECG.PacingAmp.Value = (decimal)0;
             SECG.Change();
@@ -596,9 +596,9 @@ namespace SingleChannelECG
 
         private void Continue_Click(object sender, System.EventArgs e)
         {
-            // Resuming is refused when a row has been emptied while paused, because the counter
-            // loop would never find a checked box.
-            if(!Check_CheckBox())
+            // Resuming is refused before any start has highlighted a combination, and when a row
+            // has been emptied while paused, because the counter loop would never find a checked box.
+            if(!Check_Highlight() || !Check_CheckBox())
             {
                 return;
             }
@@ -1253,6 +1253,7 @@ namespace SingleChannelECG
             // Restores the parent procedure window, which is assumed to have been minimised while
             // this form is open.
             if (m_Parent_eJet != null) m_Parent_eJet.WindowState = FormWindowState.Normal;
+            T1.Stop();
 
         }
 
@@ -1360,6 +1361,11 @@ namespace SingleChannelECG
 
         private void After_ward_Click(object sender, EventArgs e)
         {
+            // Refused, as Continue_Click is, when a row has been emptied while paused.
+            if (!Check_CheckBox())
+            {
+                return;
+            }
             // Stepping forward is refused only when every row is highlighted at its last checked
             // box, which means the final combination is showing.
             if (!check_After_ward())
@@ -1423,6 +1429,11 @@ namespace SingleChannelECG
 
         private void Back_ward_Click(object sender, EventArgs e)
         {
+            // Refused, as Continue_Click is, when a row has been emptied while paused.
+            if (!Check_CheckBox())
+            {
+                return;
+            }
             // Stepping back is refused only when every row is highlighted at its first checked
             // box, which means the first combination is showing.
             if (!check_Back_ward())
@@ -1616,7 +1627,10 @@ namespace SingleChannelECG
             }
 
             // Counts the ticked combinations and starts every row at its first ticked box, so the
-            // export lists each of them once, up to the first wrap of the last row.
+            // export lists each of them once, up to the first wrap of the last row. A paused run
+            // gets its counters and count back afterwards.
+            int[] runCounters = Array.ConvertAll(ECGParameters, parameter => parameter.counter);
+            int runTestsDone = TestsDone;
             ResetAndCountTotalTests();
             GetAllParametersStartingPoint();
             try
@@ -1634,9 +1648,6 @@ namespace SingleChannelECG
 
                 //loop all combination
                 bool all_combi_completed = false;
-                // FindNextSettingReturnTrueIfLast moves the live counters, so after the export the
-                // counters end at the starting combination rather than where a paused run left
-                // them.
                 while (!all_combi_completed)
                 {
                     foreach (ECGParameter p in ECGParameters)
@@ -1674,6 +1685,11 @@ namespace SingleChannelECG
                 MessageBox.Show(ex.ToString(),message );
                 
             }
+            for (int j = 0; j < ECGParameters.Length; j++)
+            {
+                ECGParameters[j].counter = runCounters[j];
+            }
+            TestsDone = runTestsDone;
             MessageBox.Show("Total " + TotalTests.ToString() + " combinations exported");
             
         }

@@ -681,6 +681,7 @@ namespace SingleChannelECG
             // ShowDialog blocks until the technician closes the dialog; only then is the triangle
             // output switched off and the simulator reset.
             _dlgECG.ShowDialog();
+            _dlgECG.Dispose();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
             set_to_initail_value();
         }
@@ -740,6 +741,7 @@ namespace SingleChannelECG
             // The output stays on for the whole modal dialog and is turned off as soon as it
             // closes.
             _dlgECG.ShowDialog();
+            _dlgECG.Dispose();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
             set_to_initail_value();
         }
@@ -810,6 +812,7 @@ namespace SingleChannelECG
             // The sine output is switched off and the state reset only after the modal dialog
             // returns.
             _2_47_4_102.ShowDialog();
+            _2_47_4_102.Dispose();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
             set_to_initail_value();
         }

@@ -129,7 +129,7 @@ namespace SingleChannelECG
             // The frequency is in Hz and the third argument is per minute, so it is multiplied by
             // 60 and truncated; for example 0.67 Hz gives 40.2 and becomes 40. Any fractional part
             // below one per minute is lost.
-            SetParameter(2, 1, (Int32)(freq * 60));
+            SetParameter(2, (decimal)freq, (Int32)(freq * 60));
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
 
             // The dialog gets the unrounded frequency, so what it shows may differ slightly from

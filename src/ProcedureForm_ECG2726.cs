@@ -472,8 +472,8 @@ namespace SingleChannelECG
             }
             else if (System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "zh-Hant")
             {
-                testSeq.tboxSECGConfigTitle.Text = "201.12.1.101.12" +
-                    " Pacemaker pulse display capability";
+                testSeq.tboxSECGConfigTitle.Text = "201.12.1.101.12 " +
+                    "起搏器脈衝顯示能力";
                 testSeq.tboxSECGConfig.Text =
                     "    1) 選擇RA,LA,LL,V1,V2,V3,V4,V5,V6當導聯線輸出 \r\n" +
                     "    2) 選擇正弦波輸出 (0 mV, 1.5 Hz) \r\n" +
@@ -623,7 +623,7 @@ namespace SingleChannelECG
                 // QRS duration and each amplitude. The 40 ms QRS case applies only to neonatal or
                 // paediatric devices.
                 testSeq.tboxSECGConfig.Text =
-                    " 1) Select ECG-27(1 Hz, 0.5 mV) as output and set QRS Duration as 70 ms \r\n" +
+                    " 1) Select ECG-27(1 mV, 0.5 Hz) as output and set QRS Duration as 70 ms \r\n" +
                     " 2) Using Oscilloscope verify that the leading edge of the ECG synchronizing pulse output occurs no \r\n" +
                     "      later than 35 ms from the peak of the R wave of the input signal.\r\n" +
                     " 3) Change QRS Duration to 100/120 ms then verify 2) as Pass Criterion\r\n" +

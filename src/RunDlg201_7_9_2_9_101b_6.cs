@@ -349,9 +349,10 @@ namespace SingleChannelECG
 
         private void RunDlg201_7_9_2_9_101b_6_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // This stops the countdown so that no tick touches the controls after the dialog has
-            // closed.
+            // This stops the countdown and the blink so that no tick touches the controls after
+            // the dialog has closed.
             this.timer_countdown.Enabled = false;
+            this.timer_display_color_change.Enabled = false;
         }
 
         #region Windows Form Designer generated code

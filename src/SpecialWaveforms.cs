@@ -46,6 +46,7 @@ namespace SingleChannelECG
             {
                 strArray[index++] = streamReader.ReadLine();
             }
+            streamReader.Close();
 
             SpecialButtons = new Button[index];
 
@@ -229,7 +230,7 @@ namespace SingleChannelECG
             dialog.ShowDialog();
             if (dialog.FileName != "")
             {
-                if (new FileInfo(dialog.FileName).Extension == ".txt")
+                if (new FileInfo(dialog.FileName).Extension.ToLowerInvariant() == ".txt")
                 {
                     string[] strArray2 = File.ReadAllLines(dialog.FileName);
                     try
@@ -267,7 +268,7 @@ namespace SingleChannelECG
                         return;
                     }
                 }
-                if (new FileInfo(dialog.FileName).Extension == ".bin")
+                if (new FileInfo(dialog.FileName).Extension.ToLowerInvariant() == ".bin")
                 {
                     byte[] buffer = File.ReadAllBytes(dialog.FileName);
                     // The .bin layout is big-endian: a 2-byte rate, a 4-byte count, then 2 bytes
@@ -287,7 +288,7 @@ namespace SingleChannelECG
                         SECG.ECGFile[j] = (short)((buffer[(2 * j) + 6] * 0x100) + buffer[(2 * j) + 7]);
                     }
                 }
-                if (new FileInfo(dialog.FileName).Extension == ".edf")
+                if (new FileInfo(dialog.FileName).Extension.ToLowerInvariant() == ".edf")
                 {
                     Cursor current = Cursor.Current;
                     Cursor.Current = Cursors.WaitCursor;
@@ -400,10 +401,9 @@ namespace SingleChannelECG
                     {
                         Directory.CreateDirectory(sDir);
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        // If the folder cannot be created, the handler returns without any
-                        // message.
+                        MessageBox.Show(sDir + "\n\n" + ex.Message, "Create storage folder failed");
                         return;
                     }
                 }
@@ -423,6 +423,7 @@ namespace SingleChannelECG
                 }
                 catch (Exception ex)
                 {
+                    wc.Dispose();
                     MessageBox.Show(ex.Message, "Network Downloading Failed");
                     return;
                 }
@@ -435,6 +436,7 @@ namespace SingleChannelECG
                     Application.DoEvents();
                 }
                 this.Enabled = true;
+                wc.Dispose();
 
                 if (s_IsDownloadFailed)
                 {
@@ -481,15 +483,19 @@ namespace SingleChannelECG
             if (comboBox_Channel.SelectedIndex == -1)
                 return;
 
-            // Signals is indexed directly by the channel combo index.
-            EDFSignal edfSignal = edfFileInput.Header.Signals[comboBox_Channel.SelectedIndex];
+            // The channel list leaves out annotation signals, so its index counts the others only.
+            EDFSignal edfSignal = edfFileInput.Header.Signals.FindAll(s => !s.Label.Contains("nnotation"))[comboBox_Channel.SelectedIndex];
             List<float> sampleIn = edfFileInput.retrieveSignalSampleValues(edfSignal);
 
+            // Samples are limited to +/-5 mV (5000 uV) as a loaded file's are.
             SECG.ECGFile = new double[sampleIn.Count];
+            double dMax = 0.0;
             for (int i = 0; i < sampleIn.Count; i++)
             {
-                SECG.ECGFile[i] = (double)sampleIn[i];
+                SECG.ECGFile[i] = Math.Max(-5000.0, Math.Min(5000.0, (double)sampleIn[i]));
+                dMax = Math.Max(dMax, Math.Abs(SECG.ECGFile[i]));
             }
+            SECG.ECGFileMax = dMax / 1000;
 
             // The rate is samples per data record divided by record length. For example, 360
             // samples per 1 s gives 360 Hz, and 2500 samples per 10 s gives 250 Hz.
@@ -542,7 +548,7 @@ namespace SingleChannelECG
             }
             catch(Exception ex)
             {
-                MessageBox.Show("Unable to open link that was clicked.", ex.ToString());
+                MessageBox.Show(ex.ToString(), "Unable to open link that was clicked.");
             }
         }
         #endregion

@@ -47,7 +47,7 @@ namespace SingleChannelECG
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Update Firmware Failed", ex.ToString());
+                MessageBox.Show(ex.ToString(), "Update Firmware Failed");
                 Close();
             }
         }

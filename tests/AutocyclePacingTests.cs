@@ -208,6 +208,58 @@ namespace SingleChannelECG.Tests
         }
 
         [Fact]
+        public void PausedRunKeepsItsPlaceThroughStopExportAndSteps()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "export_" + Guid.NewGuid().ToString("N") + ".txt");
+            using (SingleChannelECG main = new SingleChannelECG())
+            using (AutocyclePacing form = new AutocyclePacing("ACP") { SECG = main })
+            {
+                CheckBox[][] rows = Rows(form);
+                Call(form, "Clear_All_Click", form, EventArgs.Empty);
+                // 2 and -100 mV x 0.5 ms x synchronised and asynchronous x single x 10 ms x on.
+                foreach (CheckBox box in new[] { rows[0][0], rows[0][3], rows[1][1], rows[2][0], rows[2][1], rows[3][0], rows[4][2], rows[5][0] })
+                    box.Checked = true;
+                Call(form, "TestStart_Click", form, EventArgs.Empty);
+                Assert.Equal(2, main.PacingAmp.Value);
+
+                // A second Stop keeps the signal the first one saved for Continue.
+                Call(form, "TestStop_Click", form, EventArgs.Empty);
+                Call(form, "TestStop_Click", form, EventArgs.Empty);
+                Assert.Equal(0, main.PacingAmp.Value);
+                Call(form, "Continue_Click", form, EventArgs.Empty);
+                Assert.Equal(2, main.PacingAmp.Value);
+                Assert.True(main.MainOutput[7].Checked);
+
+                // Exporting while paused leaves the run where it was: the step plays the second
+                // combination as the second test.
+                Call(form, "TestStop_Click", form, EventArgs.Empty);
+                Answering(() => Call(form, "button_ExportCombi_Click", form, EventArgs.Empty), file);
+                System.IO.File.Delete(file);
+                Call(form, "After_ward_Click", form, EventArgs.Empty);
+                Assert.Equal(-100, main.PacingAmp.Value);
+                Assert.StartsWith("Tests complete: 2 out of 4", Field<Label>(form, "TestStatus").Text);
+
+                // With every box cleared while paused, the steps are refused row by row.
+                Call(form, "Clear_All_Click", form, EventArgs.Empty);
+                Assert.Equal(6, Answering(() => Call(form, "After_ward_Click", form, EventArgs.Empty)).Count);
+                Assert.Equal(6, Answering(() => Call(form, "Back_ward_Click", form, EventArgs.Empty)).Count);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheWindowStopsTheRun()
+        {
+            using (SingleChannelECG main = new SingleChannelECG())
+            using (AutocyclePacing form = new AutocyclePacing("ACP") { SECG = main })
+            {
+                Call(form, "Select_All_Click", form, EventArgs.Empty);
+                form.Shown += (s, e) => Call(form, "TestStart_Click", form, EventArgs.Empty);
+                Answering(() => form.ShowDialog());
+                Assert.False(Field<System.Windows.Forms.Timer>(form, "T1").Enabled);
+            }
+        }
+
+        [Fact]
         public void StartRefusesARowWithNothingChecked()
         {
             using (SingleChannelECG main = new SingleChannelECG())

@@ -44,26 +44,26 @@ namespace SingleChannelECG.Tests
         private void Load(string button, string file)
         {
             m_Messages.Clear();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            using (Timer timer = new Timer { Interval = 50 })
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                ComboBox name = dialog?.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (name != null)
+                timer.Tick += (s, e) =>
                 {
-                    name.Text = file;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }
-                else if (dialog != null)
-                {
-                    m_Messages.Add(dialog.Text);
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            ((Button)m_Form.Controls[button]).PerformClick();
-            timer.Stop();
-            timer.Dispose();
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    ComboBox name = dialog?.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name != null)
+                    {
+                        name.Text = file;
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    }
+                    else if (dialog != null)
+                    {
+                        m_Messages.Add(dialog.Text);
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                ((Button)m_Form.Controls[button]).PerformClick();
+            }
         }
 
         private string Write(string name, byte[] bytes)
@@ -173,21 +173,22 @@ namespace SingleChannelECG.Tests
             Assert.Equal(new[] { "Error reading file (Sample count not correct)" }, m_Messages);
             Assert.NotEqual("ECGFile", m_Main.SpecialWaveForm);
 
-            Load("LoadETC", Write("ecg.bin", bin));
+            Load("LoadETC", Write("ECG.BIN", bin));
             Assert.Empty(m_Messages);
             Assert.Equal(500.0, m_Main.ECGFileFreq);
             Assert.Equal(new[] { 100.0, -200, 1800 }, m_Main.ECGFile);
             Assert.Equal(1.8, m_Main.ECGFileMax, 9);
             Assert.Equal("ECGFile", m_Main.SpecialWaveForm);
-            Assert.Equal("ecg.bin", m_Main.SelectedSpecialWaveform.Text);
+            Assert.Equal("ECG.BIN", m_Main.SelectedSpecialWaveform.Text);
         }
 
         [Fact]
         public void EdfFileListsChannelsAndSendsThePickedOne()
         {
+            // The annotation signal comes first; samples beyond 5000 uV are clipped.
             Load("LoadETC", Write("rec.edf", MakeEdf(2, 1,
-                ("ECG I", 4, -3276.8, 3276.7, -32768, 32767, new short[] { 10, 20, 30, 40, 50, 60, 70, 80 }),
-                ("EDF Annotations", 1, -1, 1, -32768, 32767, new short[] { 0, 0 }))));
+                ("EDF Annotations", 1, -1, 1, -32768, 32767, new short[] { 0, 0 }),
+                ("ECG I", 4, -32768, 32767, -32768, 32767, new short[] { 1, 2, 3, 4, 5, 6, -7000, 8000 }))));
             Assert.Empty(m_Messages);
             Assert.Equal(new object[] { "ECG I" }, Combo("comboBox_Channel").Items.Cast<object>());
             Assert.True(Combo("comboBox_Channel").Enabled);
@@ -197,7 +198,8 @@ namespace SingleChannelECG.Tests
             Assert.Equal(8, sent.MainOutput);
             Assert.Equal("ECGFile", sent.SpecialWaveForm);
             Assert.Equal(4.0, sent.ECGFileFreq);
-            Assert.Equal(new[] { 1.0, 2, 3, 4, 5, 6, 7, 8 }, sent.ECGFile.Select(v => Math.Round(v, 3)));
+            Assert.Equal(new[] { 1.0, 2, 3, 4, 5, 6, -5000, 5000 }, sent.ECGFile.Select(v => Math.Round(v, 3)));
+            Assert.Equal(5.0, sent.ECGFileMax);
             Assert.Equal("rec.edf", m_Main.SelectedSpecialWaveform.Text);
         }
 
@@ -238,6 +240,7 @@ namespace SingleChannelECG.Tests
             // The window keeps a record as EDFStoragePath + <last URL folder>\<record>.edf.
             string folder = list[0].TrimEnd('/').Split('/').Last();
             string cached = general.EDFStoragePath + folder + "\\" + list[1] + ".edf";
+            Directory.CreateDirectory(Path.GetDirectoryName(cached));
             File.WriteAllBytes(cached, MakeEdf(3, 10,
                 ("ECG", 5, 0, 10, 0, 100, Enumerable.Range(0, 15).Select(i => (short)(i * 10)).ToArray()),
                 ("EEG", 2, -1, 1, -1, 1, new short[6])));

@@ -10,7 +10,8 @@ namespace ProcedureLib
     {
         /// <summary>
         /// Folder that downloaded EDF files are kept in, ending in a separator: the EDFStoragePath
-        /// setting of the program's config file, taken from the program's folder when relative.
+        /// setting of the program's config file, taken from the program's folder when relative. The
+        /// special-waveform window creates it when it first stores a record.
         /// </summary>
         public static string EDFStoragePath
         {
@@ -22,7 +23,6 @@ namespace ProcedureLib
                     path = "EDF";
                 }
                 path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
-                Directory.CreateDirectory(path);
                 return path.EndsWith(Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
             }
         }
