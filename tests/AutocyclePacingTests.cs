@@ -44,6 +44,19 @@ namespace SingleChannelECG.Tests
         }
 
         /// <summary>
+        /// Ticks only 2 and -100 mV x 0.5 ms x synchronised and asynchronous x single x 10 ms x on
+        /// in the ACP window; returns its rows.
+        /// </summary>
+        private static CheckBox[][] TickFourCombinations(AutocyclePacing form)
+        {
+            CheckBox[][] rows = Rows(form);
+            Call(form, "Clear_All_Click", form, EventArgs.Empty);
+            foreach (CheckBox box in new[] { rows[0][0], rows[0][3], rows[1][1], rows[2][0], rows[2][1], rows[3][0], rows[4][2], rows[5][0] })
+                box.Checked = true;
+            return rows;
+        }
+
+        /// <summary>
         /// Runs action, closing each message box it shows; returns their captions. A file dialog
         /// gets file and its accept button.
         /// </summary>
@@ -191,11 +204,7 @@ namespace SingleChannelECG.Tests
             using (SingleChannelECG main = new SingleChannelECG())
             using (AutocyclePacing form = new AutocyclePacing("ACP") { SECG = main })
             {
-                CheckBox[][] rows = Rows(form);
-                Call(form, "Clear_All_Click", form, EventArgs.Empty);
-                // 2 and -100 mV x 0.5 ms x synchronised and asynchronous x single x 10 ms x on.
-                foreach (CheckBox box in new[] { rows[0][0], rows[0][3], rows[1][1], rows[2][0], rows[2][1], rows[3][0], rows[4][2], rows[5][0] })
-                    box.Checked = true;
+                CheckBox[][] rows = TickFourCombinations(form);
 
                 Answering(() => Call(form, "button_ExportCombi_Click", form, EventArgs.Empty), file);
                 Assert.Equal(4, Field<int>(form, "TotalTests"));
@@ -214,11 +223,7 @@ namespace SingleChannelECG.Tests
             using (SingleChannelECG main = new SingleChannelECG())
             using (AutocyclePacing form = new AutocyclePacing("ACP") { SECG = main })
             {
-                CheckBox[][] rows = Rows(form);
-                Call(form, "Clear_All_Click", form, EventArgs.Empty);
-                // 2 and -100 mV x 0.5 ms x synchronised and asynchronous x single x 10 ms x on.
-                foreach (CheckBox box in new[] { rows[0][0], rows[0][3], rows[1][1], rows[2][0], rows[2][1], rows[3][0], rows[4][2], rows[5][0] })
-                    box.Checked = true;
+                CheckBox[][] rows = TickFourCombinations(form);
                 Call(form, "TestStart_Click", form, EventArgs.Empty);
                 Assert.Equal(2, main.PacingAmp.Value);
 
