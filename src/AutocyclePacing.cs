@@ -18,7 +18,7 @@ namespace SingleChannelECG
     {
         private ProcedureForm_eJet m_Parent_eJet = null;
         public SingleChannelECG SECG;
-        private System.Windows.Forms.Timer T1;
+        private System.Windows.Forms.Timer testTimer;
         private int TestsDone;
         private int TotalTests;
         private bool AllTestsComplete = false;
@@ -32,7 +32,7 @@ namespace SingleChannelECG
         private System.Windows.Forms.Label TestStatus;
         private System.Windows.Forms.Button CloseAuto;
         private ECGParameter[]ECGParameters;
-        private string CT;
+        private string cycleType;
         private int time_frame_global = 0;
         private bool AHR_if_adult_global = true;
         private int testing_master_aid = 0;
@@ -55,7 +55,7 @@ namespace SingleChannelECG
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            CT = CycleType;
+            cycleType = CycleType;
             SetUpScreen();
             SetUpTimer();
 
@@ -72,7 +72,7 @@ namespace SingleChannelECG
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            CT = "YY1079_2008_4_1_4";
+            cycleType = "YY1079_2008_4_1_4";
             testing_master_aid = MasterAid;
             SetUpScreen();
             SetUpTimer();
@@ -88,7 +88,7 @@ namespace SingleChannelECG
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            CT = CycleType;
+            cycleType = CycleType;
             SetUpScreen();
             SetUpTimer();
         }
@@ -103,7 +103,7 @@ namespace SingleChannelECG
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            CT = CycleType;
+            cycleType = CycleType;
             time_frame_global = time_frame;
             AHR_if_adult_global = AHR_if_adult;
             SetUpScreen();
@@ -121,10 +121,10 @@ namespace SingleChannelECG
             // Setup the test timer
             //
 
-            T1 = new System.Windows.Forms.Timer();
-            T1.Enabled = false;
+            testTimer = new System.Windows.Forms.Timer();
+            testTimer.Enabled = false;
             // Tick method added to timer to increment test by a user specified time, the user has absolute control over the number of tests that are generated
-            T1.Tick += new EventHandler(NextSetting);
+            testTimer.Tick += new EventHandler(NextSetting);
         }
 
         private void TestStart_Click(object sender, System.EventArgs e)
@@ -245,8 +245,8 @@ namespace SingleChannelECG
         {
             // ChangeInterval is in seconds and the timer interval is in milliseconds; its 5 to 60
             // range gives a 5000 to 60000 ms interval.
-            T1.Interval = ((int)ChangeInterval.Value)*1000;
-            T1.Enabled = true;
+            testTimer.Interval = ((int)ChangeInterval.Value)*1000;
+            testTimer.Enabled = true;
         }
 
         /// <summary>
@@ -257,19 +257,19 @@ namespace SingleChannelECG
         {
             // Sets up necessary conditions for a desired signal to be created
 
-            if (CT == "AHR")
+            if (cycleType == "AHR")
             {
                 SECG.TWaveAmp.Value = 0; 
             }
-            if (CT == "ACP")
+            if (cycleType == "ACP")
             {
                 SECG.TWaveAmp.Value = (decimal).2;
             }
-            if (CT == "R1_101_13_auto")
+            if (cycleType == "R1_101_13_auto")
             {
                 SECG.TWaveAmp.Value = (decimal).2;
             }
-            if (CT == "YY1079_2008_4_1_4")
+            if (cycleType == "YY1079_2008_4_1_4")
             {
                 SECG.TWaveAmp.Value = (decimal).2;
             }
@@ -281,13 +281,13 @@ namespace SingleChannelECG
         /// Used to carry out the test
         /// </summary>
 
-        private void NextSetting(Object O,System.EventArgs E)
+        private void NextSetting(Object sender,System.EventArgs e)
         {
             // The completion message is shown only after the timer has been disabled, so further
             // ticks cannot reach this branch while the message box is open.
             if (AllTestsComplete)
             {
-                T1.Enabled = false;
+                testTimer.Enabled = false;
                 // Switches the simulator back to output 0, the same channel CloseAuto_Click uses
                 // when the window is closed.
                 SECG.MainOutput[0].Checked = true;
@@ -393,7 +393,7 @@ namespace SingleChannelECG
         private void ChangeSettingsOnMainScreen()
         {
             // This is used to change the ecg main screen depending on the counter settings.
-            if (CT=="ACP")
+            if (cycleType=="ACP")
             {   
                 SECG.PacingAmp.Value = ECGParameters[0].CurrentSelectionD();
                 SECG.PacingDuration.Value = ECGParameters[1].CurrentSelectionD();
@@ -450,7 +450,7 @@ namespace SingleChannelECG
             }
             // This block must stay identical to the ACP block above, because both cycle types use
             // the same six-row layout.
-            if (CT == "R1_101_13_auto" || CT == "YY1079_2008_4_1_4")
+            if (cycleType == "R1_101_13_auto" || cycleType == "YY1079_2008_4_1_4")
             {
                 SECG.PacingAmp.Value = ECGParameters[0].CurrentSelectionD();
                 SECG.PacingDuration.Value = ECGParameters[1].CurrentSelectionD();
@@ -496,7 +496,7 @@ namespace SingleChannelECG
                     SECG.TWaveAmp.Value = (decimal)0;
                 }
             }
-            if (CT=="AHR")
+            if (cycleType=="AHR")
             {
                SECG.FreqBPM.Value = ECGParameters[0].CurrentSelectionD();
                 SECG.Amplitude.Value = ECGParameters[1].CurrentSelectionD();
@@ -524,19 +524,19 @@ namespace SingleChannelECG
         /// Returns true if no checkbox of the row is checked in the parameter panel
         /// </summary>
 
-        private bool NoSelectionMade(ECGParameter E)
+        private bool NoSelectionMade(ECGParameter parameter)
         {
             bool SelectionMade = false;
             // Besides testing the row, this sets the counter to the first checked index as a side
             // effect.
-            for (int i = 0; i < E.length; i++)
+            for (int i = 0; i < parameter.length; i++)
             {
-                if (E.Selection[i].Checked)
+                if (parameter.Selection[i].Checked)
                 {
                     SelectionMade = true;
                     // Besides testing the row, this sets the counter to the first checked index as
                     // a side effect.
-                    E.counter = i;
+                    parameter.counter = i;
                     break;
                 }
             }
@@ -548,19 +548,19 @@ namespace SingleChannelECG
         /// </summary>
         private bool Check_Highlight() 
         {
-            bool SelectionMade = false;
+            bool highlightFound = false;
             for (int j = 0; j < ECGParameters.Length; j++)
             {
                 for (int i = 0; i < ECGParameters[j].Selection.Length; i++)
                 {
                     if (ECGParameters[j].Selection[i].BackColor == Color.LightGreen)
                     {
-                        SelectionMade = true;
-                        return SelectionMade;
+                        highlightFound = true;
+                        return highlightFound;
                     }
                 }
             }
-            return SelectionMade;
+            return highlightFound;
         }
 
         /// <summary>
@@ -579,7 +579,7 @@ namespace SingleChannelECG
             // Saves the first checked output channel and the pacing amplitude of a running test so
             // that Continue_Click and the step buttons can restore them after the simulator is
             // silenced; a second Stop keeps what the first one saved.
-            for (int i = 0; i < SECG.MainOutput.Length && T1.Enabled; i++)
+            for (int i = 0; i < SECG.MainOutput.Length && testTimer.Enabled; i++)
             {
                  if (SECG.MainOutput[i].Checked)
                  {
@@ -588,7 +588,7 @@ namespace SingleChannelECG
                     break;
                  }
             }
-            T1.Enabled = false;
+            testTimer.Enabled = false;
             SECG.MainOutput[0].Checked = true;
             SECG.PacingAmp.Value = (decimal)0;
             SECG.Change();
@@ -608,7 +608,7 @@ namespace SingleChannelECG
                 After_ward.Visible = false;
             }
 
-            T1.Enabled = true;
+            testTimer.Enabled = true;
             SECG.MainOutput[backupMainOutput].Checked = true;
             SECG.PacingAmp.Value = (decimal)backupPacingAmp;
             SECG.Change();
@@ -624,7 +624,7 @@ namespace SingleChannelECG
         {
             // This can be altered if you want to make new combinations
 
-            if (CT == "ACP")
+            if (cycleType == "ACP")
             {
                 ECGParameters = new ECGParameter[6];
                 if (System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans")
@@ -678,7 +678,7 @@ namespace SingleChannelECG
                 ECGParameters[1].Selection[2].Checked = false;
                 ECGParameters[5].Selection[1].Checked = false;
             }
-            if (CT == "R1_101_13_auto")
+            if (cycleType == "R1_101_13_auto")
             {
                 ECGParameters = new ECGParameter[6];
                 if (System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans")
@@ -762,7 +762,7 @@ namespace SingleChannelECG
                 ChangeInterval.Value = 10;
             }
 
-            if (CT == "YY1079_2008_4_1_4")
+            if (cycleType == "YY1079_2008_4_1_4")
             {
                 ECGParameters = new ECGParameter[6];
                 if (System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans")
@@ -836,7 +836,7 @@ namespace SingleChannelECG
             }
 
 
-            // This runs after the CT blocks and replaces ECGParameters entirely, so for online
+            // This runs after the cycleType blocks and replaces ECGParameters entirely, so for online
             // testing the stored selection overrides every default set above.
             if (testing_master_aid > 0)
             {
@@ -950,10 +950,10 @@ namespace SingleChannelECG
                     {
                         for (int j = 0; j < sl_dv.Count; j++)
                         {
-                            int arry_index = Convert.ToInt32(eJetMicro2CSharp.DBfunc.DBNull_str(sl_dv[j]["arrary_index"], ""));
+                            int array_index = Convert.ToInt32(eJetMicro2CSharp.DBfunc.DBNull_str(sl_dv[j]["arrary_index"], ""));
                             // The stored index must fall inside the row's bounds, or an
                             // IndexOutOfRangeException stops the form from being constructed.
-                            ECGParameters[i].Selection[arry_index].Checked = true;
+                            ECGParameters[i].Selection[array_index].Checked = true;
                         }
                     }
                 }
@@ -961,7 +961,7 @@ namespace SingleChannelECG
             }      
 
 
-            if (CT == "AHR")
+            if (cycleType == "AHR")
             {
                 button_ExportCombi.Visible = false;
                 ECGParameters = new ECGParameter[3];
@@ -1045,15 +1045,15 @@ namespace SingleChannelECG
 
             for (int j = 0; j < ECGParameters.Length; j++)
             {
-                ECGParameter E = ECGParameters[j];
+                ECGParameter parameter = ECGParameters[j];
                 // Rows are laid out 25 pixels apart. Check boxes start at x = 150 and are spaced
                 // by the row's Spacing, which is 50 for numeric rows and 150 for text rows.
-                E.L.Location = new Point(10,j*25+10);
-                this.Controls.Add(E.L);
-                for (int i = 0; i < E.length; i++)
+                parameter.NameLabel.Location = new Point(10,j*25+10);
+                this.Controls.Add(parameter.NameLabel);
+                for (int i = 0; i < parameter.length; i++)
                 {
-                    CheckBox c = E.Selection[i];
-                    c.Location = new Point(150 + i * E.Spacing, j * 25 +10);
+                    CheckBox c = parameter.Selection[i];
+                    c.Location = new Point(150 + i * parameter.Spacing, j * 25 +10);
                     this.Controls.Add(c);
                 }
             }
@@ -1062,7 +1062,7 @@ namespace SingleChannelECG
         private void CloseAuto_Click(object sender, System.EventArgs e)
         {
             // Silences the simulator before closing, so the last test signal is not left running.
-            T1.Stop();
+            testTimer.Stop();
             SECG.MainOutput[0].Checked = true;
             SECG.PacingAmp.Value = (decimal)0;
             SECG.Change();
@@ -1075,12 +1075,12 @@ namespace SingleChannelECG
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && T1 != null)
+            if (disposing && testTimer != null)
             {
-                T1.Stop();
+                testTimer.Stop();
                 // Stop sets Enabled to false synchronously, so this loop does not spin.
-                while (T1.Enabled)
-                { }       // This will ensure that T1 is not enabled before it is disposed
+                while (testTimer.Enabled)
+                { }       // This will ensure that testTimer is not enabled before it is disposed
  
                 if (components != null) components.Dispose();
             }
@@ -1253,14 +1253,14 @@ namespace SingleChannelECG
             // Restores the parent procedure window, which is assumed to have been minimised while
             // this form is open.
             if (m_Parent_eJet != null) m_Parent_eJet.WindowState = FormWindowState.Normal;
-            T1.Stop();
+            testTimer.Stop();
 
         }
 
         //新增functions
         private bool Timer_check()
         {
-            if (T1.Enabled)
+            if (testTimer.Enabled)
             {
                 if (System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans") 
                 {
@@ -1275,18 +1275,18 @@ namespace SingleChannelECG
             }
             // Select All and Clear All are blocked while a run is in progress, because emptying a
             // row would hang the counter loop.
-            return T1.Enabled; // return true if the timer is running
+            return testTimer.Enabled; // return true if the timer is running
         }
 
-        private void ECGParameters_select_All_change(bool select_type)
+        private void ECGParameters_select_All_change(bool isChecked)
         {
             for (int j = 0; j < ECGParameters.Length; j++)
             {
-                ECGParameter E = ECGParameters[j];
+                ECGParameter parameter = ECGParameters[j];
 
-                for (int i = 0; i < E.length; i++)
+                for (int i = 0; i < parameter.length; i++)
                 {
-                    E.Selection[i].Checked = select_type;
+                    parameter.Selection[i].Checked = isChecked;
                 }
             }
         }
@@ -1306,7 +1306,7 @@ namespace SingleChannelECG
 
         private bool check_Back_ward()
         {
-            bool Is_has_enough_ward = false;
+            bool canStepBack = false;
             for (int j = 0; j < ECGParameters.Length; j++)
             {
                 // Throws on an empty checked list, so this relies on every row having at least one
@@ -1314,16 +1314,16 @@ namespace SingleChannelECG
                 int first_select = get_checked_list(j)[0];
                 if (ECGParameters[j].Selection[first_select].BackColor != Color.LightGreen)
                 {
-                    Is_has_enough_ward = true;
-                    return Is_has_enough_ward;
+                    canStepBack = true;
+                    return canStepBack;
                 }
             }
-            return Is_has_enough_ward;
+            return canStepBack;
         }
 
         private bool check_After_ward()
         {
-            bool Is_has_enough_ward = false;
+            bool canStepForward = false;
             for (int j = 0; j < ECGParameters.Length; j++)
             {
                 int[] checked_list = get_checked_list(j);
@@ -1331,11 +1331,11 @@ namespace SingleChannelECG
                 int last_selected = checked_list[max_index];
                 if (ECGParameters[j].Selection[last_selected].BackColor != Color.LightGreen)
                 {
-                    Is_has_enough_ward = true;
-                    return Is_has_enough_ward;
+                    canStepForward = true;
+                    return canStepForward;
                 }
             }
-            return Is_has_enough_ward;
+            return canStepForward;
         }
 
         /// <summary>
@@ -1505,11 +1505,11 @@ namespace SingleChannelECG
                         }
                         else//如果還不是第一個以往左邊跳
                         {
-                            for (int tmp = checked_list.Length - 1; 0 < tmp; tmp--)
+                            for (int position = checked_list.Length - 1; 0 < position; position--)
                             {
-                                if (checked_list[tmp] == i)
+                                if (checked_list[position] == i)
                                 {
-                                    i = checked_list[tmp - 1];
+                                    i = checked_list[position - 1];
                                     ECGParameters[j].Selection[i].BackColor = Color.LightGreen;
                                     break;
                                 }
@@ -1533,7 +1533,7 @@ namespace SingleChannelECG
             GetAllParametersMAXPoint();
             GetAllParametersMINPoint();
 
-            bool Reach_Max_Min_in_previousRow = false;
+            bool steppedWithoutWrap = false;
             int[] counterBackup = new int[ECGParameters.Length];
             for (int j = 0; j < ECGParameters.Length; j++)
             {
@@ -1551,7 +1551,7 @@ namespace SingleChannelECG
                 }
                 else
                 {
-                    bool tmp_check = false;
+                    bool found = false;
                     for (int i = 0; i < checked_list.Length; i++)
                     {
                         if (checked_list[i] == ECGParameters[j].counter)
@@ -1559,13 +1559,13 @@ namespace SingleChannelECG
                             // i is never zero here, because a counter at checked_list[0] equals
                             // counter_MIN and took the branch above.
                             ECGParameters[j].counter = checked_list[i - 1];
-                            tmp_check = true;
-                            Reach_Max_Min_in_previousRow = true;
+                            found = true;
+                            steppedWithoutWrap = true;
                         }
-                        if (tmp_check) break;
+                        if (found) break;
                     }
                 }
-                if (Reach_Max_Min_in_previousRow)
+                if (steppedWithoutWrap)
                 {
                     break;
                 }
@@ -1707,7 +1707,7 @@ namespace SingleChannelECG
             public int counter_MAX;
             public int counter_MIN;
 
-            public Label L;
+            public Label NameLabel;
             public CheckBox[] Selection;
             public int Spacing;
 
@@ -1724,8 +1724,8 @@ namespace SingleChannelECG
                 this.values = values;
                 this.units = units;
 
-                L = new Label();
-                L.Text = name;
+                NameLabel = new Label();
+                NameLabel.Text = name;
                 
                 // One decimal place is used only when the first value is below 1, so a row like
                 // 0.1, 0.5, 1, 2 is shown as 0.1, 0.5, 1.0, 2.0.
@@ -1763,8 +1763,8 @@ namespace SingleChannelECG
 
                 this.name = name;
 
-                L = new Label();
-                L.Text = name;
+                NameLabel = new Label();
+                NameLabel.Text = name;
 
                 this.length = length;
                 // The allocated array is replaced immediately by the caller's array, so length

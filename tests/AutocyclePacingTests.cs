@@ -92,7 +92,7 @@ namespace SingleChannelECG.Tests
             using (SingleChannelECG main = new SingleChannelECG())
             using (AutocyclePacing form = new AutocyclePacing("AHR", 5, true) { SECG = main })
             {
-                System.Windows.Forms.Timer timer = Field<System.Windows.Forms.Timer>(form, "T1");
+                System.Windows.Forms.Timer timer = Field<System.Windows.Forms.Timer>(form, "testTimer");
                 List<Tuple<decimal, decimal, decimal>> played = new List<Tuple<decimal, decimal, decimal>>();
                 Action note = () => played.Add(Tuple.Create(main.FreqBPM.Value, main.Amplitude.Value, main.QRSDuration.Value));
 
@@ -260,7 +260,7 @@ namespace SingleChannelECG.Tests
                 Call(form, "Select_All_Click", form, EventArgs.Empty);
                 form.Shown += (s, e) => Call(form, "TestStart_Click", form, EventArgs.Empty);
                 Answering(() => form.ShowDialog());
-                Assert.False(Field<System.Windows.Forms.Timer>(form, "T1").Enabled);
+                Assert.False(Field<System.Windows.Forms.Timer>(form, "testTimer").Enabled);
             }
         }
 
@@ -276,7 +276,7 @@ namespace SingleChannelECG.Tests
 
                 List<string> captions = Answering(() => Call(form, "TestStart_Click", form, EventArgs.Empty));
                 Assert.Equal(new[] { "Message: Please review auto loop settings" }, captions);
-                Assert.False(Field<System.Windows.Forms.Timer>(form, "T1").Enabled);
+                Assert.False(Field<System.Windows.Forms.Timer>(form, "testTimer").Enabled);
                 Assert.Equal("", Field<Label>(form, "TestStatus").Text);
             }
         }
