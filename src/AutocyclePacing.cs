@@ -444,8 +444,8 @@ namespace SingleChannelECG
                 }
                 else
                 {
-                    SECG.Amplitude.Value = (decimal)0;
-                    SECG.TWaveAmp.Value = (decimal)0;
+                    SECG.Amplitude.Value = 0;
+                    SECG.TWaveAmp.Value = 0;
                 }
             }
             // This block must stay identical to the ACP block above, because both cycle types use
@@ -492,8 +492,8 @@ namespace SingleChannelECG
                 }
                 else
                 {
-                    SECG.Amplitude.Value = (decimal)0;
-                    SECG.TWaveAmp.Value = (decimal)0;
+                    SECG.Amplitude.Value = 0;
+                    SECG.TWaveAmp.Value = 0;
                 }
             }
             if (cycleType=="AHR")
@@ -590,7 +590,7 @@ namespace SingleChannelECG
             }
             testTimer.Enabled = false;
             SECG.MainOutput[0].Checked = true;
-            SECG.PacingAmp.Value = (decimal)0;
+            SECG.PacingAmp.Value = 0;
             SECG.Change();
         }
 
@@ -1064,7 +1064,7 @@ namespace SingleChannelECG
             // Silences the simulator before closing, so the last test signal is not left running.
             testTimer.Stop();
             SECG.MainOutput[0].Checked = true;
-            SECG.PacingAmp.Value = (decimal)0;
+            SECG.PacingAmp.Value = 0;
             SECG.Change();
             Close();
         }
