@@ -1500,8 +1500,7 @@ namespace SingleChannelECG
                         ECGParameters[j].Selection[i].BackColor = this.BackColor;
                         if (i == checked_list[0])//如果已經是第一個以往左邊跳
                         {
-                            int tmp2 = checked_list[checked_list.Length - 1];
-                            ECGParameters[j].Selection[tmp2].BackColor = Color.LightGreen;
+                            ECGParameters[j].Selection[checked_list[checked_list.Length - 1]].BackColor = Color.LightGreen;
                         }
                         else//如果還不是第一個以往左邊跳
                         {
@@ -1681,8 +1680,7 @@ namespace SingleChannelECG
             }
             catch (Exception ex)
             {
-                string message = "Write "+sfdlg.FileName+" failed";
-                MessageBox.Show(ex.ToString(),message );
+                MessageBox.Show(ex.ToString(),"Write "+sfdlg.FileName+" failed" );
                 
             }
             for (int j = 0; j < ECGParameters.Length; j++)
