@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Resources;
 using System.IO;
+using ProcedureLib;
 
 namespace SingleChannelECG
 {
@@ -274,7 +275,7 @@ namespace SingleChannelECG
                 SECG.TWaveAmp.Value = (decimal).2;
             }
             SECG.Amplitude.Value = 1;
-            SECG.MainOutput[7].Checked = true;
+            SECG.MainOutput[(int)MAIN_OUTPUT_SELECT.ECG_2_27].Checked = true;
         }
 
         /// <summary>
@@ -290,7 +291,7 @@ namespace SingleChannelECG
                 testTimer.Enabled = false;
                 // Switches the simulator back to output 0, the same channel CloseAuto_Click uses
                 // when the window is closed.
-                SECG.MainOutput[0].Checked = true;
+                SECG.MainOutput[(int)MAIN_OUTPUT_SELECT.OFF].Checked = true;
                 SECG.Change();
                 if (System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans") 
                 {
@@ -589,7 +590,7 @@ namespace SingleChannelECG
                  }
             }
             testTimer.Enabled = false;
-            SECG.MainOutput[0].Checked = true;
+            SECG.MainOutput[(int)MAIN_OUTPUT_SELECT.OFF].Checked = true;
             SECG.PacingAmp.Value = 0;
             SECG.Change();
         }
@@ -1063,7 +1064,7 @@ namespace SingleChannelECG
         {
             // Silences the simulator before closing, so the last test signal is not left running.
             testTimer.Stop();
-            SECG.MainOutput[0].Checked = true;
+            SECG.MainOutput[(int)MAIN_OUTPUT_SELECT.OFF].Checked = true;
             SECG.PacingAmp.Value = 0;
             SECG.Change();
             Close();
