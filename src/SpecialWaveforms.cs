@@ -38,13 +38,13 @@ namespace SingleChannelECG
             this.InitPhysionetDatabaseList();
 
             StreamReader streamReader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("SingleChannelECG.SpecialWaveFormsList.txt"));
-            string[] strArray = new string[20];
+            string[] lines = new string[20];
             
             int index = 0;
             // One button per line of the embedded list.
             while (!streamReader.EndOfStream)
             {
-                strArray[index++] = streamReader.ReadLine();
+                lines[index++] = streamReader.ReadLine();
             }
             streamReader.Close();
 
@@ -71,14 +71,14 @@ namespace SingleChannelECG
                 
                 // A leading '=' marks a heading: the marker is removed and the button is disabled
                 // and painted white.
-                if (strArray[i][0] == '=')
+                if (lines[i][0] == '=')
                 {
-                    strArray[i] = strArray[i].Substring(1);
+                    lines[i] = lines[i].Substring(1);
                     but.Enabled = false;
                     but.BackColor = Color.White;
                 }
                 
-                but.Text = strArray[i];
+                but.Text = lines[i];
                 but.Click += new EventHandler(this.SpecialWaveFormSelected);
             }
 
@@ -232,22 +232,22 @@ namespace SingleChannelECG
             {
                 if (new FileInfo(dialog.FileName).Extension.ToLowerInvariant() == ".txt")
                 {
-                    string[] strArray2 = File.ReadAllLines(dialog.FileName);
+                    string[] lines = File.ReadAllLines(dialog.FileName);
                     try
                     {
-                        SECG.ECGFileFreq = Convert.ToDouble(strArray2[0]);
-                        int num = Convert.ToInt32(strArray2[1]);
-                        SECG.ECGFile = new double[num];
+                        SECG.ECGFileFreq = Convert.ToDouble(lines[0]);
+                        int sampleCount = Convert.ToInt32(lines[1]);
+                        SECG.ECGFile = new double[sampleCount];
                         int index = 0;
-                        for (int i = 2; i < strArray2.Length; i++)
+                        for (int i = 2; i < lines.Length; i++)
                         {
                             try
                             {
                                 // Lines that fail to convert are skipped without error, and
-                                // reading stops once num samples are stored.
-                                SECG.ECGFile[index] = Convert.ToDouble(strArray2[i]);
+                                // reading stops once sampleCount samples are stored.
+                                SECG.ECGFile[index] = Convert.ToDouble(lines[i]);
                                 index++;
-                                if (index >= num)
+                                if (index >= sampleCount)
                                 {
                                     break;
                                 }
@@ -256,7 +256,7 @@ namespace SingleChannelECG
                             {
                             }
                         }
-                        if (index != num)
+                        if (index != sampleCount)
                         {
                             MessageBox.Show("Number of samples not correct\r\n\r\nThe second line of the text file indicates the number of samples.\r\nThis is crossed checked against the actual number of samples to verify the file format is as expected", "Error reading file (Sample count not correct)");
                             return;
@@ -274,15 +274,15 @@ namespace SingleChannelECG
                     // The .bin layout is big-endian: a 2-byte rate, a 4-byte count, then 2 bytes
                     // per sample. For example, 0x01,0xF4 gives 500 Hz.
                     SECG.ECGFileFreq = (buffer[0] * 0x100) + buffer[1];
-                    int num3 = (((buffer[2] * 0x1000000) + (buffer[3] * 0x10000)) + (buffer[4] * 0x100)) + buffer[5];
+                    int sampleCount = (((buffer[2] * 0x1000000) + (buffer[3] * 0x10000)) + (buffer[4] * 0x100)) + buffer[5];
                     // The length must be exactly 6 + 2*count, so 1000 samples need 2006 bytes.
-                    if (buffer.Length != ((num3 * 2) + 6))
+                    if (buffer.Length != ((sampleCount * 2) + 6))
                     {
                         MessageBox.Show("Number of samples not correct\r\n\r\nBytes 3-6 indicate the number of samples.\r\n(stored Bidendian, high byte first)\r\nThis is crossed checked against the actual number of samples to verify the file format is as expected", "Error reading file (Sample count not correct)");
                         return;
                     }
-                    SECG.ECGFile = new double[num3];
-                    for (int j = 0; j < num3; j++)
+                    SECG.ECGFile = new double[sampleCount];
+                    for (int j = 0; j < sampleCount; j++)
                     {
                         // The cast to short restores the sign, so 0xFF,0x38 gives -200.
                         SECG.ECGFile[j] = (short)((buffer[(2 * j) + 6] * 0x100) + buffer[(2 * j) + 7]);
