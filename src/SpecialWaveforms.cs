@@ -154,9 +154,9 @@ namespace SingleChannelECG
             // Reset runs first so that the frequency, amplitude and pulse width set next are not
             // overwritten.
             SECG.Reset(false);
-            SECG.FreqHz.Value = (decimal)1;
-            SECG.Amplitude.Value = (decimal)3;
-            SECG.PulseWidth.Value = (decimal)50;
+            SECG.FreqHz.Value = 1;
+            SECG.Amplitude.Value = 3;
+            SECG.PulseWidth.Value = 50;
             SECG.SpecialWaveForm = ("JJG_Hysteresis");
 
             if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans")    // Chinese (simplified)
@@ -492,14 +492,14 @@ namespace SingleChannelECG
             double dMax = 0.0;
             for (int i = 0; i < sampleIn.Count; i++)
             {
-                SECG.ECGFile[i] = Math.Max(-5000.0, Math.Min(5000.0, (double)sampleIn[i]));
+                SECG.ECGFile[i] = Math.Max(-5000.0, Math.Min(5000.0, sampleIn[i]));
                 dMax = Math.Max(dMax, Math.Abs(SECG.ECGFile[i]));
             }
             SECG.ECGFileMax = dMax / 1000;
 
             // The rate is samples per data record divided by record length. For example, 360
             // samples per 1 s gives 360 Hz, and 2500 samples per 10 s gives 250 Hz.
-            SECG.ECGFileFreq = (double)edfSignal.NumberOfSamplesPerDataRecord / (double)edfFileInput.Header.DurationOfDataRecordInSeconds;
+            SECG.ECGFileFreq = edfSignal.NumberOfSamplesPerDataRecord / edfFileInput.Header.DurationOfDataRecordInSeconds;
 
             SECG.SpecialWaveForm = "ECGFile";
 
