@@ -450,8 +450,7 @@ namespace SingleChannelECG
                         }
                         catch (Exception ex)
                         {
-                            string termTitle2 = "Remove partial downloading file failed";
-                            MessageBox.Show(path + "\n\n" + ex.Message, termTitle2);
+                            MessageBox.Show(path + "\n\n" + ex.Message, "Remove partial downloading file failed");
                         }
                     }
 

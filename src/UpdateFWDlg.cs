@@ -97,9 +97,8 @@ namespace SingleChannelECG
         {
             if (label_State.InvokeRequired)
             {
-                ProgressCBDelegate plg = new ProgressCBDelegate(ProgressDelegate);
                 // Invoke blocks the burn thread until the UI has handled this report.
-                this.Invoke(plg, new Object[] { State, Percent });
+                this.Invoke(new ProgressCBDelegate(ProgressDelegate), new Object[] { State, Percent });
             }
             else
             {
