@@ -56,7 +56,7 @@ namespace SingleChannelECG
         /// Runs on the UI thread. State 5 means done, and then Percent carries the result code,
         /// where a negative value is an error.
         /// </summary>
-        private void ProgressDelegate(int State, int Percent)
+        private void ShowProgress(int State, int Percent)
         {
             if (State != _nState)
             {
@@ -98,11 +98,11 @@ namespace SingleChannelECG
             if (label_State.InvokeRequired)
             {
                 // Invoke blocks the burn thread until the UI has handled this report.
-                this.Invoke(new ProgressCBDelegate(ProgressDelegate), new Object[] { State, Percent });
+                this.Invoke(new ProgressCBDelegate(ShowProgress), new Object[] { State, Percent });
             }
             else
             {
-                ProgressDelegate(State, Percent);
+                ShowProgress(State, Percent);
             }
         }
 
