@@ -293,7 +293,7 @@ namespace SingleChannelECG
 
             // Here the waveform setting alone decides what is sent out. Unlike the other runs, no
             // main output select is made before the dialog opens.
-            string strWaveform = uc2_27Procedure.return_select_special_wavefoem_7_9_2_9_101b_4_speical_wave_form();
+            string strWaveform = uc2_27Procedure.return_select_special_waveform_7_9_2_9_101b_4_special_wave_form();
             SpecialWaveformSetting(strWaveform);
 
             // 2-Volt not show
@@ -397,7 +397,7 @@ namespace SingleChannelECG
             LEAD_E eLead = LEAD_E.LEAD_II;
             SECGOOutputLeadSelect(eLead);
 
-            string strWaveform = uc2_27Procedure.return_select_special_wavefoem_7_9_2_9_101b_6_speical_wave_form();
+            string strWaveform = uc2_27Procedure.return_select_special_waveform_7_9_2_9_101b_6_special_wave_form();
             SpecialWaveformSetting(strWaveform);
 
             // 2-Volt not show

@@ -213,8 +213,8 @@ namespace SingleChannelECG
 
             SetParameter(2, 10, 600);
 
-            int amp = uc2_47Procedure.Get4_109BPasingAmp();
-            double dur = uc2_47Procedure.Get4_109PasingDuration();
+            int amp = uc2_47Procedure.Get4_109BPacingAmp();
+            double dur = uc2_47Procedure.Get4_109PacingDuration();
             // The duration arrives as double and is cast to decimal for the pacing call; the same
             // double is passed to the dialog for display.
             SetParameterPacing(100, amp, (decimal)dur, 0.2M, 0, 100, true, false, false, false);

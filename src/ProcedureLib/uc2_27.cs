@@ -248,9 +248,9 @@ namespace ProcedureLib
         public LEAD_E Get1_101_17Lead() { return PanelRows.Lead(cb101_17Lead); }
         public double Get1_101_17TWave() { return PanelRows.Num(tb101_17TWave, 0.5, 0, 2); }
 
-        public string return_select_special_wavefoem_7_9_2_9_101b_4_speical_wave_form() { return s_Waveforms101b4[PanelRows.Index(cb101b4Waveform)]; }
+        public string return_select_special_waveform_7_9_2_9_101b_4_special_wave_form() { return s_Waveforms101b4[PanelRows.Index(cb101b4Waveform)]; }
         /// <summary>The rate change of 101 b) 5 as "from-to" in BPM: "80-120" or "80-40".</summary>
         public string return_select_201_7_9_2_9_101b_5_BPM_range() { return (string)cb101b5Range.SelectedItem ?? "80-120"; }
-        public string return_select_special_wavefoem_7_9_2_9_101b_6_speical_wave_form() { return s_Waveforms101b6[PanelRows.Index(cb101b6Waveform)]; }
+        public string return_select_special_waveform_7_9_2_9_101b_6_special_wave_form() { return s_Waveforms101b6[PanelRows.Index(cb101b6Waveform)]; }
     }
 }

@@ -84,8 +84,8 @@ namespace ProcedureLib
         public LEAD_E Get4_108CLead() { return PanelRows.Lead(cb108CLead); }
         public int Get4_108CPulse() { return PanelRows.Int(cb108CPulse); }
         public LEAD_E Get4_109ALead() { return PanelRows.Lead(cb109ALead); }
-        public int Get4_109BPasingAmp() { return PanelRows.Int(cb109BAmp); }
-        public double Get4_109PasingDuration() { return PanelRows.Num(cb109BDuration); }
+        public int Get4_109BPacingAmp() { return PanelRows.Int(cb109BAmp); }
+        public double Get4_109PacingDuration() { return PanelRows.Num(cb109BDuration); }
         public LEAD_E Get4_112Lead() { return PanelRows.Lead(cb112Lead); }
     }
 }
