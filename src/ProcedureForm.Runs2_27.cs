@@ -799,7 +799,7 @@ namespace SingleChannelECG
         }
 
         /// <summary>
-        /// Runs 1.101.6 A as a 10 Hz sine whose amplitude is 10 divided by the panel's div_3. For
+        /// Runs 1.101.6 A as a 10 Hz sine whose amplitude is 10 divided by the panel's Gain1_101_6A. For
         /// example, a div_3 of 4 gives 2.5 mV. A div_3 of zero throws DivideByZeroException before
         /// any output is set.
         /// </summary>
@@ -810,7 +810,7 @@ namespace SingleChannelECG
             LEAD_E eLead = LEAD_E.LEAD_I;
             SECGOOutputLeadSelect(eLead);
 
-            decimal div_3 = uc2_27Procedure.div_3;
+            decimal div_3 = uc2_27Procedure.Gain1_101_6A;
             decimal dAmp = 10 / div_3;
             SetParameter(dAmp, 10, 600);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);

@@ -195,7 +195,7 @@ namespace ProcedureLib
         public LEAD_E Get1_101_5Lead() { return s_Leads101_5[PanelRows.Index(cb101_5Lead)]; }
 
         /// <summary>Gain A of 101.5 gain control: the run outputs 10/A mV.</summary>
-        public decimal div_3 { get { return (decimal)PanelRows.Num(cb101_6AGain); } }
+        public decimal Gain1_101_6A { get { return (decimal)PanelRows.Num(cb101_6AGain); } }
         public int Get1_101_6BMinute() { return PanelRows.Int(cb101_6BMinute); }
         public double Get1_101_8A1Freq() { return PanelRows.Num(cb101_8A1Freq); }
         public int Get1_101_8A2Pulse() { return PanelRows.Int(cb101_8A2Pulse); }
