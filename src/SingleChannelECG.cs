@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MivoZaSECG_COM;
+using ProcedureLib;
 using ZedGraph;
 
 namespace SingleChannelECG
@@ -51,7 +52,7 @@ namespace SingleChannelECG
         public void Reset(bool bSend)
         {
             m_bResetting = true;
-            MainOutput[0].Checked = true;
+            MainOutput[(int)MAIN_OUTPUT_SELECT.OFF].Checked = true;
             Amplitude.Value = 1;
             FreqHz.Value = 1;
             FreqBPM.Value = 60;
@@ -158,18 +159,18 @@ namespace SingleChannelECG
                 for (int i = 0; i < ECGFile.Length && i < 2 * ECGFileFreq; i++)
                     points.Add(i / ECGFileFreq, ECGFile[i] / 1000);
             }
-            else if (output.MainOutput >= 1 && output.MainOutput <= 6)
+            else if (output.MainOutput >= (int)MAIN_OUTPUT_SELECT.SINE && output.MainOutput <= (int)MAIN_OUTPUT_SELECT.TRIANGLE_PULSE)
             {
                 for (int i = 0; i <= 1000; i++)
                 {
                     double t = i * 0.002, phase = t * freq - Math.Floor(t * freq), y;
                     switch (output.MainOutput)
                     {
-                        case 1: y = amp / 2 * Math.Sin(2 * Math.PI * phase); break;
-                        case 2: y = amp * (phase < 0.5 ? 2 * phase : 2 - 2 * phase) - amp / 2; break;
-                        case 3: y = phase < 0.5 ? amp / 2 : -amp / 2; break;
-                        case 4: y = phase / freq < width ? amp / 2 : -amp / 2; break;
-                        case 5: y = phase / freq < width ? amp : 0; break;
+                        case (int)MAIN_OUTPUT_SELECT.SINE: y = amp / 2 * Math.Sin(2 * Math.PI * phase); break;
+                        case (int)MAIN_OUTPUT_SELECT.TRIANGLE: y = amp * (phase < 0.5 ? 2 * phase : 2 - 2 * phase) - amp / 2; break;
+                        case (int)MAIN_OUTPUT_SELECT.SQUARE: y = phase < 0.5 ? amp / 2 : -amp / 2; break;
+                        case (int)MAIN_OUTPUT_SELECT.RECTANGLE: y = phase / freq < width ? amp / 2 : -amp / 2; break;
+                        case (int)MAIN_OUTPUT_SELECT.RECTANGLE_PULSE: y = phase / freq < width ? amp : 0; break;
                         default:
                             double position = phase / freq / width;
                             y = position < 1 ? amp * (position < 0.5 ? 2 * position : 2 - 2 * position) : 0;
