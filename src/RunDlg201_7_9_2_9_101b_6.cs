@@ -40,7 +40,7 @@ namespace SingleChannelECG
         /// <summary>
         /// Only the parity of this counter matters, for the blink colour.
         /// </summary>
-        private int timer_color_initial_count = 0;
+        private int m_nBlink = 0;
         private System.Windows.Forms.Timer timer_display_color_change;
 
         public RunDlg201_7_9_2_9_101b_6(ProcedureForm p_Parent, string selected_special_waveform,
@@ -316,8 +316,8 @@ namespace SingleChannelECG
         /// </summary>
         private void timer_display_color_change_Tick(object sender, EventArgs e)
         {
-            this.timer_color_initial_count++;
-            if (this.timer_color_initial_count % 2 == 0)
+            this.m_nBlink++;
+            if (this.m_nBlink % 2 == 0)
             {
                 this.rnd_display.BackColor = System.Drawing.Color.Pink;
             }
