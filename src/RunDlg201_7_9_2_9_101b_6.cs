@@ -232,7 +232,7 @@ namespace SingleChannelECG
         /// This stops both timers, so no tick reaches either branch afterwards. Only a
         /// ProcedureForm parent has its output switched off here.
         /// </summary>
-        private void btn_start_resume_Click(object sender, EventArgs e)
+        private void btnStop_Click(object sender, EventArgs e)
         {
             timer_countdown.Enabled = false;
             timer_display_color_change.Enabled = false;
@@ -425,7 +425,7 @@ namespace SingleChannelECG
             resources.ApplyResources(this.btn_start_resume, "btn_start_resume");
             this.btn_start_resume.Name = "btn_start_resume";
             this.btn_start_resume.UseVisualStyleBackColor = true;
-            this.btn_start_resume.Click += new System.EventHandler(this.btn_start_resume_Click);
+            this.btn_start_resume.Click += new System.EventHandler(this.btnStop_Click);
             // 
             // label3
             // 
