@@ -267,7 +267,7 @@ namespace SingleChannelECG
         {
             // The box is read-only and holds the running count. Convert.ToInt32 throws if its text
             // is not a number.
-            int secondCount = Convert.ToInt32(this.txt_current_second.Text.ToString());
+            int secondCount = Convert.ToInt32(this.txt_current_second.Text);
 
             // The button's Enabled state doubles as the phase flag. While it is disabled the
             // dialog counts down to the abnormal signal. Once it is enabled, the same one-second
