@@ -258,9 +258,9 @@ namespace SingleChannelECG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int ParentTp()
+        private int ParentTestPeriod()
         {
-            return m_Parent.formSECG.tp;
+            return m_Parent.formSECG.TestPeriod;
         }
 
         private void timer_countdown_Tick(object sender, EventArgs e)
@@ -300,10 +300,10 @@ namespace SingleChannelECG
             {
                 secondCount++;
                 this.txt_current_second.Text = secondCount.ToString();
-                // The output is cut 31 seconds before formSECG.tp. For example, with tp = 60 it
+                // The output is cut 31 seconds before formSECG.TestPeriod. For example, with TestPeriod = 60 it
                 // goes off once the count reaches 30, since 30 + 31 = 61 > 60. It is then switched
                 // off again on every later tick. This applies only under a ProcedureForm parent.
-                if (m_Parent != null && secondCount + 31 > ParentTp())
+                if (m_Parent != null && secondCount + 31 > ParentTestPeriod())
                 {
                     ParentOutputOff();
                 }

@@ -27,7 +27,7 @@ namespace SingleChannelECG
         public double ECGFileFreq;
         public double ECGFileMax;
         /// <summary>Test period of the 201.7.9.2.9.101 b) 6 run in seconds: its output is cut 31 s before it.</summary>
-        public int tp = 60;
+        public int TestPeriod = 60;
 
         /// <summary>Set while Reset puts the controls back, so their change events send nothing.</summary>
         private bool m_bResetting;
