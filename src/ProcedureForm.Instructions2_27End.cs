@@ -632,7 +632,7 @@ namespace SingleChannelECG
 
             // The simulator is reset before and after the dialog so that this test starts and ends
             // from the same initial state.
-            set_to_initail_value();
+            set_to_initial_value();
             _nDCOffset = uc2_47Procedure.Get4_101DCOffset();
             DCOffsetSetting(false, false, _nDCOffset);
 
@@ -683,7 +683,7 @@ namespace SingleChannelECG
             _dlgECG.ShowDialog();
             _dlgECG.Dispose();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         private void RUN_2_47_4_101_D()
@@ -695,7 +695,7 @@ namespace SingleChannelECG
             DISPLAY _eDisplayChannelHeight;
             RunDlg2_47_4_101 _dlgECG;
 
-            set_to_initail_value();
+            set_to_initial_value();
             _nDCOffset = uc2_47Procedure.Get4_101_D_DCOffset();
             DCOffsetSetting(false, false, _nDCOffset);
 
@@ -743,7 +743,7 @@ namespace SingleChannelECG
             _dlgECG.ShowDialog();
             _dlgECG.Dispose();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         private void RUN_2_47_4_102()
@@ -754,7 +754,7 @@ namespace SingleChannelECG
             bool _Z10MOhm;
             RunDlg2_47_4_102 _2_47_4_102;
 
-            set_to_initail_value();
+            set_to_initial_value();
             _caseOpt = uc2_47Procedure.Get4_102Opt();
             // PVMA and NVMA apply a DC offset of +300 and -300 respectively; any other option,
             // PURE included, runs with no offset.
@@ -814,7 +814,7 @@ namespace SingleChannelECG
             _2_47_4_102.ShowDialog();
             _2_47_4_102.Dispose();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
     }
 }

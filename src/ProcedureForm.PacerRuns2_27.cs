@@ -22,7 +22,7 @@ namespace SingleChannelECG
             //          6.6 mV/s chart speed
             //          1.0 Static gain
             //          Gen 1 to paced lead with cable
-            set_to_initail_value();
+            set_to_initial_value();
 
             // ( 2. ) Entering the lead wire setup:
             //          Select "U" button, and follow the window prompt.
@@ -57,7 +57,7 @@ namespace SingleChannelECG
             // then, and before the reset, so the signal is never left running after the step ends.
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace SingleChannelECG
             //          6.6 mV/s chart speed
             //          1.0 Static gain
             //          RA lead wire
-            set_to_initail_value();
+            set_to_initial_value();
 
             SECGOOutputLeadSelect(LEAD_E.RA);
 
@@ -144,7 +144,7 @@ namespace SingleChannelECG
 
             dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -154,13 +154,13 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_13_auto()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             // The string argument selects the sequence the dialog runs.
             AutocyclePacing dlg = new AutocyclePacing("R1_101_13_auto");
             dlg.SECG = formSECG;
             dlg.ShowDialog();
             dlg.Close();
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_27_1_101_14()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             // ( 1. ) Input parameter: Amplitude in cm, ECG QRS duration in us
             //          The pseudo-ECG shall be predominantly triangular
@@ -192,7 +192,7 @@ namespace SingleChannelECG
 
             dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_27_1_101_15L()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             // ( 1. ) Input parameter: BPM, T-wave amplitude in mm, ECG QRS duration in us
             //          ECG check with T-wave positive and negative deflections relative to a triangular stimulus QRS morphology.
@@ -228,7 +228,7 @@ namespace SingleChannelECG
 
             dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_27_1_101_15U()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             // ( 1. ) Input parameter: BPM, ECG QRS duration in us
             //          Simulate the high end of normal range. 
@@ -260,7 +260,7 @@ namespace SingleChannelECG
 
             dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_27_1_101_15A()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             // ( 1. ) Input parameter: Interference level and adult or children
             //          ECG check with normal walking and running interference levels. 
             //          If an automated rhythm algorithm is used instead of a physician, 
@@ -285,7 +285,7 @@ namespace SingleChannelECG
             dlg.SECG = formSECG;
             dlg.ShowDialog();
             dlg.Close();
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_27_1_101_15N()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             // ( 1. ) Input parameter: R-wave amplitude in mm, BPM, ECG QRS duration in us
             //          ECG check with R-wave amplitude of 1.1mV and that HR shall be a single bradycardia (< 60 BPM) 
@@ -320,7 +320,7 @@ namespace SingleChannelECG
 
             dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_27_1_101_15S()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             // ( 1. ) Input parameter: BPM, and Mains Frequency
             //          ECG check with high-frequency sinusoidal artefact. The high-frequency artefact 
@@ -368,7 +368,7 @@ namespace SingleChannelECG
 
             dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_27_1_101_16()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             // ( 1. ) Input parameter: Amplitude in cm, and frequency, 
             //          Select waveform button: "L" or "Triangle"
@@ -412,7 +412,7 @@ namespace SingleChannelECG
 
             dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -423,7 +423,7 @@ namespace SingleChannelECG
         {
             // ( 1. ) Input parameter: NA due to using the fixed amplitude and frequency
             //          Select waveform button: "L" or "Triangle"
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E lead = uc2_27Procedure.Get1_101_16_ARLead();
             SECGOOutputLeadSelect(lead);
@@ -450,7 +450,7 @@ namespace SingleChannelECG
 
             dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -459,7 +459,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_27_1_101_16_TEST()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             // ( 1. ) Input parameter: Amplitude in cm, and frequency, 
             //          Select waveform button: "L" or "Triangle"
@@ -489,7 +489,7 @@ namespace SingleChannelECG
 
             DialogResult dr = dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
 
             // The adjusted amplitude is saved only when the dialog returns OK. Any other result
             // leaves the stored test amplitude unchanged.
@@ -506,7 +506,7 @@ namespace SingleChannelECG
         void RUN_2_27_1_101_17()
         {
             // ( 1. ) Input parameter: T-wave in mm
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E lead = uc2_27Procedure.Get1_101_17Lead();
             SECGOOutputLeadSelect(lead);
@@ -529,7 +529,7 @@ namespace SingleChannelECG
 
             dlg.ShowDialog();
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>

@@ -286,7 +286,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN2_27_201_7_9_2_9_101b_4()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_II;
             SECGOOutputLeadSelect(eLead);
@@ -334,7 +334,7 @@ namespace SingleChannelECG
             // the dialog was closed. If the dialog throws, this line is skipped.
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
         /// <summary>
         /// Runs 201.7.9.2.9.101 b) 5 on lead II with fixed pacing. The BPM range chosen in the
@@ -342,7 +342,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN2_27_201_7_9_2_9_101b_5()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_II;
             SECGOOutputLeadSelect(eLead);
@@ -385,14 +385,14 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
         /// <summary>
         /// Runs 201.7.9.2.9.101 b) 6. It works like b) 4 but uses the b) 6 waveform selection.
         /// </summary>
         private void RUN2_27_201_7_9_2_9_101b_6()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_II;
             SECGOOutputLeadSelect(eLead);
@@ -430,7 +430,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
 
@@ -441,7 +441,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_1()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_1Lead();
             SECGOOutputLeadSelect(eLead);
@@ -491,7 +491,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
         /// <summary>
         /// This is the test-mode version of 1.101.1. It always uses a triangle at the stored test
@@ -500,7 +500,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_1_TEST()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_1Lead();
             SECGOOutputLeadSelect(eLead);
@@ -540,7 +540,7 @@ namespace SingleChannelECG
 
             // The saved amplitude is written only after the output is off and reset, so a
             // cancelled dialog leaves the stored test amplitude unchanged.
-            set_to_initail_value();
+            set_to_initial_value();
 
             if (eRunFormDR == DialogResult.OK)
             {
@@ -556,7 +556,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_2()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             int nDCOffset = uc2_27Procedure.Get1_101_2DCOffset();
             DCOffsetSetting(false, false, nDCOffset);
@@ -596,7 +596,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
         /// <summary>
         /// This is the test-mode version of 1.101.2. It applies no DC offset and passes 0 to the
@@ -605,7 +605,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_2_TEST()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             bool bTriangle = uc2_27Procedure.Is1_102_Triangle();
             LEAD_E eLead = uc2_27Procedure.Get1_101_2Lead();
@@ -639,7 +639,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
 
             if (eRunFormDR == DialogResult.OK)
             {
@@ -655,7 +655,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_3()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             int nDCOffset = uc2_27Procedure.Get1_101_3DCOffset();
             DCOffsetSetting(false, false, nDCOffset);
@@ -697,7 +697,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
         /// <summary>
         /// This is the test-mode version of 1.101.3, with no DC offset and therefore impedance on,
@@ -706,7 +706,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_3_TEST()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             int nDCOffset = 0;
             DCOffsetSetting(false, false, nDCOffset);
@@ -746,7 +746,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
 
             if (eRunFormDR == DialogResult.OK)
             {
@@ -760,7 +760,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_5()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_5Lead();
 
@@ -795,7 +795,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -805,7 +805,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_6A()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
             SECGOOutputLeadSelect(eLead);
@@ -824,7 +824,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -833,7 +833,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_6B()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
             SECGOOutputLeadSelect(eLead);
@@ -853,7 +853,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -861,7 +861,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_7()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
             SECGOOutputLeadSelect(eLead);
@@ -878,12 +878,12 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         private void RUN_2_27_1_101_8A1()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
             SECGOOutputLeadSelect(eLead);
@@ -901,7 +901,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -910,7 +910,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_8A2()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_III;
             SECGOOutputLeadSelect(eLead);
@@ -931,12 +931,12 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         private void RUN_2_27_1_101_8B()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
             SECGOOutputLeadSelect(eLead);
@@ -953,12 +953,12 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         private void RUN_2_27_1_101_9()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_9Lead();
             SECGOOutputLeadSelect(eLead);
@@ -975,7 +975,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
         /// <summary>
         /// Runs 1.101.11 as a 1 mV, 10 Hz sine with baseline interference added. The run dialog is
@@ -983,7 +983,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_27_1_101_11()
         {
-            set_to_initail_value();
+            set_to_initial_value();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_11Lead();
             SECGOOutputLeadSelect(eLead);
@@ -1018,7 +1018,7 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            set_to_initail_value();
+            set_to_initial_value();
         }
     }
     #endregion

@@ -15,9 +15,9 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_47_4_104()
         {
-            // Each RUN_ method starts and ends with set_to_initail_value so that a test never
+            // Each RUN_ method starts and ends with set_to_initial_value so that a test never
             // inherits state from the one before or leaves state for the next.
-            set_to_initail_value();
+            set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_104Lead();
             SECGOOutputLeadSelect(lead);
 
@@ -40,7 +40,7 @@ namespace SingleChannelECG
             // The output is disabled before the reset so the simulator does not keep driving the
             // leads while values are restored.
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_47_4_104_Gain_stability()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_104Lead_Gain_stability();
             SECGOOutputLeadSelect(lead);
 
@@ -64,7 +64,7 @@ namespace SingleChannelECG
             dlg.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_47_4_107()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_107Lead();
             SECGOOutputLeadSelect(lead);
 
@@ -88,7 +88,7 @@ namespace SingleChannelECG
             dlg.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_47_4_108A()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_108ALead();
             SECGOOutputLeadSelect(lead);
 
@@ -112,7 +112,7 @@ namespace SingleChannelECG
             dlg.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_47_4_108B()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_108BLead();
             SECGOOutputLeadSelect(lead);
 
@@ -142,7 +142,7 @@ namespace SingleChannelECG
             dlg.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_47_4_108C()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_108CLead();
             SECGOOutputLeadSelect(lead);
 
@@ -171,7 +171,7 @@ namespace SingleChannelECG
             dlg.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_47_4_109A()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_109ALead();
             SECGOOutputLeadSelect(lead);
 
@@ -198,7 +198,7 @@ namespace SingleChannelECG
             dlg.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_47_4_109B()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             LEAD_E lead = LEAD_E._II;
             SECGOOutputLeadSelect(lead);
 
@@ -228,7 +228,7 @@ namespace SingleChannelECG
             dlg.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace SingleChannelECG
         /// </summary>
         void RUN_2_47_4_112()
         {
-            set_to_initail_value();
+            set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_112Lead();
             SECGOOutputLeadSelect(lead);
 
@@ -255,7 +255,7 @@ namespace SingleChannelECG
             dlg.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            set_to_initail_value();
+            set_to_initial_value();
         }
 
         void RUN_2_47(RUN_2_47_E rule)

@@ -49,7 +49,7 @@ namespace SingleChannelECG
         /// Every test step calls this before setting up and again after its dialog closes, so each
         /// test starts from, and leaves behind, the state given by formSECG.Reset(true).
         /// </summary>
-        public void set_to_initail_value()
+        public void set_to_initial_value()
         {
             //reset output to 0
             formSECG.Reset(true);
@@ -405,7 +405,7 @@ namespace SingleChannelECG
         /// </summary>
         private void RUN_2_25_4_101()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             /////////////////////////////////////////////////////////////////
 
@@ -436,7 +436,7 @@ namespace SingleChannelECG
             instance.ShowDialog();
 
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
         }
 
         /// <summary>
@@ -480,7 +480,7 @@ namespace SingleChannelECG
 
         private void RUN_2_25_4_102_4()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             //setting
             this.DCOffsetSetting(constbDCVariable_Unchecked, constbDCCommon_Unchecked, 300);
@@ -497,12 +497,12 @@ namespace SingleChannelECG
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            this.set_to_initail_value();
+            this.set_to_initial_value();
         }
 
         private void RUN_2_25_4_103()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             int nDCOffset = uc2_25Procedure.Get4_103DCOffset();
 
@@ -531,13 +531,13 @@ namespace SingleChannelECG
 
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
         }
 
         private void RUN_2_25_4_105_2()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             this.SECGOOutputLeadSelect(LEAD_E.RA);
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
@@ -565,12 +565,12 @@ namespace SingleChannelECG
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            this.set_to_initail_value();
+            this.set_to_initial_value();
         }
 
         private void RUN_2_25_4_106_2()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             LEAD_E eLead = uc2_25Procedure.Get4_106_2Lead();
             // For a limb lead, V1 is driven together with it. Any other lead is selected by
@@ -605,13 +605,13 @@ namespace SingleChannelECG
 
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
         }
 
         private void RUN_2_25_4_107_1_1_1A()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
             this.SECGOOutputLeadSelect(eLead);
@@ -645,13 +645,13 @@ namespace SingleChannelECG
             instance.Location = p;
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
         }
 
 
         private void RUN_2_25_4_107_1_1_1B()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
             this.SECGOOutputLeadSelect(eLead);
@@ -679,12 +679,12 @@ namespace SingleChannelECG
             instance.Location = p;
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
         }
 
         private void RUN_2_25_4_107_1_1_1C()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
@@ -711,14 +711,14 @@ namespace SingleChannelECG
             instance.Location = p;
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
 
         }
 
         private void RUN_2_25_4_107_1_1_1D()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
             this.SECGOOutputLeadSelect(eLead);
@@ -744,12 +744,12 @@ namespace SingleChannelECG
             instance.Location = p;
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
         }
 
         private void RUN_2_25_4_107_1_1_1E()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ELead();
             this.SECGOOutputLeadSelect(eLead);
@@ -767,13 +767,13 @@ namespace SingleChannelECG
             instance.Location = p;
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
         }
 
         private void RUN_2_25_4_107_1_1_2()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_2Lead();
             this.SECGOOutputLeadSelect(eLead);
@@ -787,13 +787,13 @@ namespace SingleChannelECG
             instance.Location = p;
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
         }
 
         private void RUN_2_25_4_107_2()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             //output square waveform
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SQUARE);
@@ -829,14 +829,14 @@ namespace SingleChannelECG
             instance.Location = p;
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
         }
 
 
         private void RUN_2_25_4_108_3_2()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
             this.SECGOOutputLeadSelect(LEAD_E.RA);
             this.SetParameter(0.5m, 25m, 1500);
             // triangle pluse
@@ -849,11 +849,11 @@ namespace SingleChannelECG
             instance.Location = p;
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
         }
         private void RUN_2_25_4_108_3_2_b()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
             this.SECGOOutputLeadSelect(LEAD_E.RA);
             this.SetParameter(1m, 2.0m, 120);
             this.PulseWidth(50);
@@ -867,13 +867,13 @@ namespace SingleChannelECG
             instance.Location = p;
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
         }
 
         private void RUN_2_25_4_109A()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             LEAD_E eLead = uc2_25Procedure.Get4_109ALead();
             this.SECGOOutputLeadSelect(eLead);
@@ -897,14 +897,14 @@ namespace SingleChannelECG
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            this.set_to_initail_value();
+            this.set_to_initial_value();
         }
 
 
 
         private void RUN_2_25_4_109B()
         {
-            this.set_to_initail_value();
+            this.set_to_initial_value();
 
             LEAD_E eLead = uc2_25Procedure.Get4_109BLead();
             this.SECGOOutputLeadSelect(eLead);
@@ -927,7 +927,7 @@ namespace SingleChannelECG
             instance.ShowDialog();
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
-            this.set_to_initail_value();
+            this.set_to_initial_value();
         }
 
         #endregion
