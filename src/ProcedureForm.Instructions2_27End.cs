@@ -637,7 +637,7 @@ namespace SingleChannelECG
             DCOffsetSetting(false, false, _nDCOffset);
 
             _eLead = uc2_47Procedure.Get4_101Lead();
-            SECGOOutputLeadSelect(_eLead);
+            SECGOutputLeadSelect(_eLead);
             _fAmp = uc2_47Procedure.Get4_101Amplitude();
             // _fEntHR is in hertz here; SetParameter receives it times 60 as a rate per minute, so
             // 10.4 Hz becomes 624. The dialog receives the unscaled 10.4.
@@ -700,7 +700,7 @@ namespace SingleChannelECG
             DCOffsetSetting(false, false, _nDCOffset);
 
             _eLead = uc2_47Procedure.Get4_101_D_Lead();
-            SECGOOutputLeadSelect(_eLead);
+            SECGOutputLeadSelect(_eLead);
             _fAmp = uc2_47Procedure.Get4_101_D_Amplitude();
             // 6.25 Hz times 60 gives 375 per minute, the value passed to SetParameter; the dialog
             // still gets 6.25.
@@ -776,7 +776,7 @@ namespace SingleChannelECG
             // matching the order used in the other RUN_ methods.
             DCOffsetSetting(false, false, _nDCOffset);
             _eLead = uc2_47Procedure.Get4_102Lead();
-            SECGOOutputLeadSelect(_eLead);
+            SECGOutputLeadSelect(_eLead);
             {
                 decimal fFreq;
                 decimal fAmp;

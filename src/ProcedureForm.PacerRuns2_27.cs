@@ -28,7 +28,7 @@ namespace SingleChannelECG
             //          Select "U" button, and follow the window prompt.
             //          After that press "Close" button, will select which lead wire setup to output
             LEAD_E lead = uc2_27Procedure.Get1_101_12Lead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             // ( 3. ) Entering the parameters setup:
             //          Select "U" button, and follow the window prompt.
@@ -75,7 +75,7 @@ namespace SingleChannelECG
             //          RA lead wire
             set_to_initial_value();
 
-            SECGOOutputLeadSelect(LEAD_E.RA);
+            SECGOutputLeadSelect(LEAD_E.RA);
 
             // ( 2. ) Entering the parameters setup:
             //          First Select Option A, B, or C buttons
@@ -174,7 +174,7 @@ namespace SingleChannelECG
             //          The pseudo-ECG shall be predominantly triangular
             //          The amplitude should be cm, and QRS duration should be 75, 100 and 150 us
             //          Initial example: 0.2 mV height and 16 ms width
-            SECGOOutputLeadSelect(LEAD_E.RA);   // select output RA lead
+            SECGOutputLeadSelect(LEAD_E.RA);   // select output RA lead
 
             double ampMM = uc2_27Procedure.Get1_101_14Amp();
             SetParameter((decimal)ampMM, 1, 60);
@@ -208,7 +208,7 @@ namespace SingleChannelECG
             //          BPM should be 30 - 300, T-wave amplitude should be 0.15 - 0.3 mm (default 0.2mm).
             //          and QRS duration should be 75 - 150 us (default 80).
             //          Initial example: 200 BPM, T-wave amplitude = 0.2mm and QRS duration = 80 us
-            SECGOOutputLeadSelect(LEAD_E.RA);   // select output RA lead
+            SECGOutputLeadSelect(LEAD_E.RA);   // select output RA lead
             bool bOver30s = false;
 
             int bpm = uc2_27Procedure.Get1_101_15L_BPM();
@@ -243,7 +243,7 @@ namespace SingleChannelECG
             //          Simulate the high end of normal range. 
             //          BPM should be 150 - 300 (default 200), and QRS duration should be 75 - 150 us (default 80).
             //          Initial example: 300 BPM and QRS duration = 80 us
-            SECGOOutputLeadSelect(LEAD_E.RA);   // select output RA lead
+            SECGOutputLeadSelect(LEAD_E.RA);   // select output RA lead
 
             int bpm = uc2_27Procedure.Get1_101_15U_BPM();
             SetParameter(1, 1, bpm);
@@ -302,7 +302,7 @@ namespace SingleChannelECG
             //          BPM should be 30 - 75 (default 50) for bradycardia and 100 - 300 (default 200) for tachycardia. 
             //          R-wave amplitude should be 50% - 150% (default 1.1mV), and QRS duration should be 75 - 150 us (default 80).
             //          Initial example: 1.1 mV height, BPM = 90 and QRS duration = 80 us
-            SECGOOutputLeadSelect(LEAD_E.RA);   // select output RA lead
+            SECGOutputLeadSelect(LEAD_E.RA);   // select output RA lead
 
             double R_mV = uc2_27Procedure.Get1_101_15N_Amp();
             int bpm = uc2_27Procedure.Get1_101_15N_BPM();
@@ -337,7 +337,7 @@ namespace SingleChannelECG
             //          (50 Hz for 230 V mains frequency and 60 Hz for 100 V - 120 V mains frequency). 
             //          The amplitude shall be 1 mV. No notch filter shall be applied. BPM shall be 80.
             //          Initial example: 80 BPM and 50 Hz mains frequency
-            SECGOOutputLeadSelect(LEAD_E.RA);   // select output RA lead
+            SECGOutputLeadSelect(LEAD_E.RA);   // select output RA lead
             int bpm = uc2_27Procedure.Get1_101_15S_BPM();
             SetParameter(1, 1, bpm);
 
@@ -382,7 +382,7 @@ namespace SingleChannelECG
             // ( 1. ) Input parameter: Amplitude in cm, and frequency, 
             //          Select waveform button: "L" or "Triangle"
             LEAD_E lead = uc2_27Procedure.Get1_101_16Lead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             // select signal 1 - 5 via "SINE" or "TRIANGLE"
             double amp_cm = uc2_27Procedure.Get1_101_16Amp();
@@ -426,7 +426,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E lead = uc2_27Procedure.Get1_101_16_ARLead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             // fix: amplitude and frequency
             double amp_cm = 1;
@@ -464,7 +464,7 @@ namespace SingleChannelECG
             // ( 1. ) Input parameter: Amplitude in cm, and frequency, 
             //          Select waveform button: "L" or "Triangle"
             LEAD_E lead = uc2_27Procedure.Get1_101_16Lead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             // select signal 1 - 5 via "SINE" or "TRIANGLE"
             double amp_cm = uc2_27Procedure.Get1_101_16_TestAmp();
@@ -509,7 +509,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E lead = uc2_27Procedure.Get1_101_17Lead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             // fix: 80bpm, 1mm
             SetParameter(1, 1, 80);

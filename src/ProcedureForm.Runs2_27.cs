@@ -289,7 +289,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_II;
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             // Here the waveform setting alone decides what is sent out. Unlike the other runs, no
             // main output select is made before the dialog opens.
@@ -345,7 +345,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_II;
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
             // Sets 1 mV at 80/min, with the meaning taken from the other calls here. The last
             // argument is per-minute: 120 goes with 2 Hz, and rate × 60 is passed elsewhere.
             SetParameter(1, 1, 80);
@@ -395,7 +395,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_II;
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             string strWaveform = uc2_27Procedure.return_select_special_waveform_7_9_2_9_101b_6_special_wave_form();
             SpecialWaveformSetting(strWaveform);
@@ -444,7 +444,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_1Lead();
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             int Hz = 0;
             // Hz is filled in by the panel through ref and is handed to the run dialog unchanged.
@@ -503,7 +503,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_1Lead();
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             // The value 101 is passed to the run dialog only. The generator still runs at 2 Hz.
             int Hz = 101;
@@ -564,7 +564,7 @@ namespace SingleChannelECG
             bool bTriangle = uc2_27Procedure.Is1_102_Triangle();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_2Lead();
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             double dAmp = uc2_27Procedure.Get1_101_2Amp();
             double Rate = 16;
@@ -609,7 +609,7 @@ namespace SingleChannelECG
 
             bool bTriangle = uc2_27Procedure.Is1_102_Triangle();
             LEAD_E eLead = uc2_27Procedure.Get1_101_2Lead();
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             double dAmp = uc2_27Procedure.Get1_102_TestAmp();
             double Rate = 16;
@@ -661,7 +661,7 @@ namespace SingleChannelECG
             DCOffsetSetting(false, false, nDCOffset);
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_3Lead();
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             double dAmp = uc2_27Procedure.Get1_101_3Amp();
             double dFreq = uc2_27Procedure.Get1_101_3_Freq();
@@ -712,7 +712,7 @@ namespace SingleChannelECG
             DCOffsetSetting(false, false, nDCOffset);
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_3Lead();
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             double dAmp = uc2_27Procedure.Get1_103_TestAmp();
             double dFreq = 0.67;
@@ -767,19 +767,19 @@ namespace SingleChannelECG
             switch (eLead)
             {
                 case LEAD_E.LEAD_I:
-                    SECGOOutputLeadSelect(true, false, false, true, false, false, false, false, false, false);
+                    SECGOutputLeadSelect(true, false, false, true, false, false, false, false, false, false);
                     break;
 
                 case LEAD_E.LEAD_II:
-                    SECGOOutputLeadSelect(false, true, false, true, false, false, false, false, false, false);
+                    SECGOutputLeadSelect(false, true, false, true, false, false, false, false, false, false);
                     break;
 
                 case LEAD_E.LEAD_III:
-                    SECGOOutputLeadSelect(false, false, true, true, false, false, false, false, false, false);
+                    SECGOutputLeadSelect(false, false, true, true, false, false, false, false, false, false);
                     break;
 
                 default:
-                    SECGOOutputLeadSelect(eLead);
+                    SECGOutputLeadSelect(eLead);
                     break;
             }
 
@@ -808,7 +808,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             decimal div_3 = uc2_27Procedure.Gain1_101_6A;
             decimal dAmp = 10 / div_3;
@@ -836,7 +836,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             decimal dAmp = 1;
             SetParameter(dAmp, 10, 600);
@@ -864,7 +864,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             SetParameter(0.5m, 25, 1500);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
@@ -886,7 +886,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             double dFreq = uc2_27Procedure.Get1_101_8A1Freq();
             SetParameter(1.0m, 1, (int)(dFreq * 60));
@@ -913,7 +913,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_III;
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             SetParameter(2, 1, 60);
 
@@ -939,7 +939,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = LEAD_E.LEAD_I;
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             SetParameter(3, 1, 60);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.RECTANGLE_PULSE);
@@ -961,7 +961,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_9Lead();
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             SetParameter(1, 25, 1500);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
@@ -986,7 +986,7 @@ namespace SingleChannelECG
             set_to_initial_value();
 
             LEAD_E eLead = uc2_27Procedure.Get1_101_11Lead();
-            SECGOOutputLeadSelect(eLead);
+            SECGOutputLeadSelect(eLead);
 
             // 若用 10mm/mV ，可能因為漂移，10mm/mV 可能會偏移導致量到的震幅不一樣，所以改 5 mm/mv
             SetParameter(1, 10, 600);

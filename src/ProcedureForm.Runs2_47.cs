@@ -19,7 +19,7 @@ namespace SingleChannelECG
             // inherits state from the one before or leaves state for the next.
             set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_104Lead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             // The reference text for this rule asks for a 2 mV, 5 Hz sine; 300 is 5 Hz expressed
             // per minute (5 × 60).
@@ -51,7 +51,7 @@ namespace SingleChannelECG
         {
             set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_104Lead_Gain_stability();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             SetParameter(2, 5, 300);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
@@ -75,7 +75,7 @@ namespace SingleChannelECG
         {
             set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_107Lead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             SetParameter(4, 10, 600);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
@@ -99,7 +99,7 @@ namespace SingleChannelECG
         {
             set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_108ALead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             SetParameter(3, 0.05M, 3);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.RECTANGLE_PULSE);
@@ -123,7 +123,7 @@ namespace SingleChannelECG
         {
             set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_108BLead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             double freq = uc2_47Procedure.Get4_108BFreq();
             // The frequency is in Hz and the third argument is per minute, so it is multiplied by
@@ -153,7 +153,7 @@ namespace SingleChannelECG
         {
             set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_108CLead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             SetParameter(1.5M, 1, 60);
 
@@ -182,7 +182,7 @@ namespace SingleChannelECG
         {
             set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_109ALead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             SetParameter(2, 10, 600);
             // Pacing is configured after the base sine and before the output is enabled, so the
@@ -209,7 +209,7 @@ namespace SingleChannelECG
         {
             set_to_initial_value();
             LEAD_E lead = LEAD_E._II;
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             SetParameter(2, 10, 600);
 
@@ -239,7 +239,7 @@ namespace SingleChannelECG
         {
             set_to_initial_value();
             LEAD_E lead = uc2_47Procedure.Get4_112Lead();
-            SECGOOutputLeadSelect(lead);
+            SECGOutputLeadSelect(lead);
 
             // The width is set before the pacing parameters and before the output is enabled so
             // that both apply from the first pulse.

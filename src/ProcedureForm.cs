@@ -142,7 +142,7 @@ namespace SingleChannelECG
             this.PulseWidth(100);
             this.DCOffsetSetting(constbDCVariable_Unchecked, constbDCCommon_Unchecked, 0);
             this.InputImpedanceSetting(constbInputImpedance_Checked);
-            this.SECGOOutputLeadSelect(false, false, false, false, false, false, false, false, false, false);
+            this.SECGOutputLeadSelect(false, false, false, false, false, false, false, false, false, false);
             this.SetParameterPacing(100, 0, 2, 0.2m, 0, 60, true, false, false, true);
             this.BaselineSetting(false, false, 0.1m, true, false, false, false);
             this.DynamicTestSetting(false, 1, 40);
@@ -231,7 +231,7 @@ namespace SingleChannelECG
         /// The index order of OutputLead is RA, LA, LL, V1 to V6, then RL, and it must match this
         /// parameter order.
         /// </summary>
-        public void SECGOOutputLeadSelect(bool bRA, bool bLA, bool bLL, bool bV1, bool bV2, bool bV3, bool bV4, bool bV5, bool bV6, bool bRL)
+        public void SECGOutputLeadSelect(bool bRA, bool bLA, bool bLL, bool bV1, bool bV2, bool bV3, bool bV4, bool bV5, bool bV6, bool bRL)
         {
             formSECG.OutputLead[0].Checked = bRA;
             formSECG.OutputLead[1].Checked = bLA;
@@ -249,45 +249,45 @@ namespace SingleChannelECG
         /// Special clears every lead. ALL sets every lead except RL. Any value not listed leaves
         /// the lead selection unchanged.
         /// </summary>
-        public void SECGOOutputLeadSelect(LEAD_E v)
+        public void SECGOutputLeadSelect(LEAD_E v)
         {
             switch (v)
             {
                 case LEAD_E.RA:
-                    this.SECGOOutputLeadSelect(true, false, false, false, false, false, false, false, false, false);
+                    this.SECGOutputLeadSelect(true, false, false, false, false, false, false, false, false, false);
                     break;
                 case LEAD_E.LA:
-                    this.SECGOOutputLeadSelect(false, true, false, false, false, false, false, false, false, false);
+                    this.SECGOutputLeadSelect(false, true, false, false, false, false, false, false, false, false);
                     break;
                 case LEAD_E.LL:
-                    this.SECGOOutputLeadSelect(false, false, true, false, false, false, false, false, false, false);
+                    this.SECGOutputLeadSelect(false, false, true, false, false, false, false, false, false, false);
                     break;
                 case LEAD_E.V1:
-                    this.SECGOOutputLeadSelect(false, false, false, true, false, false, false, false, false, false);
+                    this.SECGOutputLeadSelect(false, false, false, true, false, false, false, false, false, false);
                     break;
                 case LEAD_E.V2:
-                    this.SECGOOutputLeadSelect(false, false, false, false, true, false, false, false, false, false);
+                    this.SECGOutputLeadSelect(false, false, false, false, true, false, false, false, false, false);
                     break;
                 case LEAD_E.V3:
-                    this.SECGOOutputLeadSelect(false, false, false, false, false, true, false, false, false, false);
+                    this.SECGOutputLeadSelect(false, false, false, false, false, true, false, false, false, false);
                     break;
                 case LEAD_E.V4:
-                    this.SECGOOutputLeadSelect(false, false, false, false, false, false, true, false, false, false);
+                    this.SECGOutputLeadSelect(false, false, false, false, false, false, true, false, false, false);
                     break;
                 case LEAD_E.V5:
-                    this.SECGOOutputLeadSelect(false, false, false, false, false, false, false, true, false, false);
+                    this.SECGOutputLeadSelect(false, false, false, false, false, false, false, true, false, false);
                     break;
                 case LEAD_E.V6:
-                    this.SECGOOutputLeadSelect(false, false, false, false, false, false, false, false, true, false);
+                    this.SECGOutputLeadSelect(false, false, false, false, false, false, false, false, true, false);
                     break;
                 case LEAD_E.RL:
-                    this.SECGOOutputLeadSelect(false, false, false, false, false, false, false, false, false, true);
+                    this.SECGOutputLeadSelect(false, false, false, false, false, false, false, false, false, true);
                     break;
                 case LEAD_E.Special:
-                    this.SECGOOutputLeadSelect(false, false, false, false, false, false, false, false, false, false);
+                    this.SECGOutputLeadSelect(false, false, false, false, false, false, false, false, false, false);
                     break;
                 case LEAD_E.ALL:
-                    this.SECGOOutputLeadSelect(true, true, true, true, true, true, true, true, true, false);
+                    this.SECGOutputLeadSelect(true, true, true, true, true, true, true, true, true, false);
                     break;
                 default:
                     break;
@@ -415,7 +415,7 @@ namespace SingleChannelECG
             //mode 10Hz, 600bpm
             this.SetParameter(1, 10, 600);
             //lead = RA
-            this.SECGOOutputLeadSelect(LEAD_E.RA);
+            this.SECGOutputLeadSelect(LEAD_E.RA);
             //ouput = sine
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
 
@@ -446,7 +446,7 @@ namespace SingleChannelECG
         private void RUN_2_25_4_102_3_2()
         {
             LEAD_E eLead = uc2_25Procedure.Get4_102_3_2Lead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
             int nCal = uc2_25Procedure.Get4_102_3_2Cal();
             // A calibration value other than 10000, 20000 or 50000 selects no waveform and keeps
             // the 5 mm/mV display.
@@ -484,7 +484,7 @@ namespace SingleChannelECG
 
             //setting
             this.DCOffsetSetting(constbDCVariable_Unchecked, constbDCCommon_Unchecked, 300);
-            this.SECGOOutputLeadSelect(LEAD_E.RA);
+            this.SECGOutputLeadSelect(LEAD_E.RA);
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
             /////////////////////////////////////////////////////////////////
 
@@ -508,7 +508,7 @@ namespace SingleChannelECG
 
             this.DCOffsetSetting(constbDCVariable_Unchecked, constbDCCommon_Unchecked, nDCOffset);
             LEAD_E eLead = uc2_25Procedure.Get4_103Lead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
 
             double dFreq_Hz = uc2_25Procedure.Get4_103_Freq();
 
@@ -539,7 +539,7 @@ namespace SingleChannelECG
         {
             this.set_to_initial_value();
 
-            this.SECGOOutputLeadSelect(LEAD_E.RA);
+            this.SECGOutputLeadSelect(LEAD_E.RA);
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
 
             //set baseline
@@ -578,16 +578,16 @@ namespace SingleChannelECG
             switch (eLead)
             {
                 case LEAD_E.RA:
-                    SECGOOutputLeadSelect(true, false, false, true, false, false, false, false, false, false);
+                    SECGOutputLeadSelect(true, false, false, true, false, false, false, false, false, false);
                     break;
                 case LEAD_E.LA:
-                    SECGOOutputLeadSelect(false, true, false, true, false, false, false, false, false, false);
+                    SECGOutputLeadSelect(false, true, false, true, false, false, false, false, false, false);
                     break;
                 case LEAD_E.LL:
-                    SECGOOutputLeadSelect(false, false, true, true, false, false, false, false, false, false);
+                    SECGOutputLeadSelect(false, false, true, true, false, false, false, false, false, false);
                     break;
                 default:
-                    this.SECGOOutputLeadSelect(eLead);
+                    this.SECGOutputLeadSelect(eLead);
                     break;
             }
 
@@ -614,7 +614,7 @@ namespace SingleChannelECG
             this.set_to_initial_value();
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
             bool nSelectedIndex = uc2_25Procedure.Get4_107_1_1_1AFreqScan();
             // The scan choice picks the starting frequency. For example, 0.67 Hz gives round(40.2)
             // = 40 bpm, and 10 Hz gives 600 bpm.
@@ -654,7 +654,7 @@ namespace SingleChannelECG
             this.set_to_initial_value();
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
             this.SetParameter(0.5m, 10, 600);
             bool nSelectedIndex = uc2_25Procedure.Get4_107_1_1_1BFreqScan();
 
@@ -688,7 +688,7 @@ namespace SingleChannelECG
 
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
             this.SetParameter(0.25M, 10, 600);
             bool nSelectedIndex = uc2_25Procedure.Get4_107_1_1_1CFreqScan();
 
@@ -721,7 +721,7 @@ namespace SingleChannelECG
             this.set_to_initial_value();
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
             this.SetParameter(0.5m, 10, 600);
             bool nSelectedIndex = uc2_25Procedure.Get4_107_1_1_1DFreqScan();
 
@@ -752,7 +752,7 @@ namespace SingleChannelECG
             this.set_to_initial_value();
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ELead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
             this.SetParameter(1.5m, 1, 60);
 
             int nSelectPulseWidth = uc2_25Procedure.Get4_107_1_1_1EPulseWidth();
@@ -776,7 +776,7 @@ namespace SingleChannelECG
             this.set_to_initial_value();
 
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_2Lead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
             this.SetParameter(3m, 1, 60);
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.RECTANGLE_PULSE);
             RunDlg2_25_4_107_1_1_2 instance = new RunDlg2_25_4_107_1_1_2(this, eLead, DISPLAY.mm_PER_25V);
@@ -811,7 +811,7 @@ namespace SingleChannelECG
             }
             LEAD_E eLead = uc2_25Procedure.Get4_107_2Lead();
 
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
 
             decimal decAmplitude = uc2_25Procedure.Get4_107_2Amplitude();
 
@@ -837,7 +837,7 @@ namespace SingleChannelECG
         private void RUN_2_25_4_108_3_2()
         {
             this.set_to_initial_value();
-            this.SECGOOutputLeadSelect(LEAD_E.RA);
+            this.SECGOutputLeadSelect(LEAD_E.RA);
             this.SetParameter(0.5m, 25m, 1500);
             // triangle pluse
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
@@ -854,7 +854,7 @@ namespace SingleChannelECG
         private void RUN_2_25_4_108_3_2_b()
         {
             this.set_to_initial_value();
-            this.SECGOOutputLeadSelect(LEAD_E.RA);
+            this.SECGOutputLeadSelect(LEAD_E.RA);
             this.SetParameter(1m, 2.0m, 120);
             this.PulseWidth(50);
             // triangle pluse
@@ -876,7 +876,7 @@ namespace SingleChannelECG
             this.set_to_initial_value();
 
             LEAD_E eLead = uc2_25Procedure.Get4_109ALead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
             this.SetParameter(1, 40, 2400);
             bool bVref = uc2_25Procedure.Is4_109A_Vref();
 
@@ -907,7 +907,7 @@ namespace SingleChannelECG
             this.set_to_initial_value();
 
             LEAD_E eLead = uc2_25Procedure.Get4_109BLead();
-            this.SECGOOutputLeadSelect(eLead);
+            this.SECGOutputLeadSelect(eLead);
             bool bVref = uc2_25Procedure.Is4_109B_Vref();
             // The reference run outputs 2 mV and the other run outputs 0 mV. 1.67 Hz matches the
             // 100 bpm.
