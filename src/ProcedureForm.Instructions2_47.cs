@@ -526,7 +526,7 @@ namespace SingleChannelECG
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "SECG Assistant";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(ProcedureForm_FormClosed);
-            this.Load += new System.EventHandler(AddIn_Load);
+            this.Load += new System.EventHandler(ProcedureForm_Load);
             this.Resize += new System.EventHandler(Form_Resize);
             this.tabPage3.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);

@@ -114,7 +114,7 @@ namespace SingleChannelECG
         /// The run and reference triggers of all three procedure controls are wired here on Load,
         /// not in the constructor. Firing a trigger before the form loads does nothing.
         /// </summary>
-        private void AddIn_Load(object sender, EventArgs e)
+        private void ProcedureForm_Load(object sender, EventArgs e)
         {
             // register IEC test sequence event
             uc2_47Procedure.OnRunTrigger += new ProcedureLib.uc2_47.RunTrigger2_47(RUN_2_47);
