@@ -615,16 +615,16 @@ namespace SingleChannelECG
             ////////////////////////////////////////
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
             this.SECGOutputLeadSelect(eLead);
-            bool nSelectedIndex = uc2_25Procedure.Get4_107_1_1_1AFreqScan();
+            bool bFreqScan = uc2_25Procedure.Get4_107_1_1_1AFreqScan();
             // The scan choice picks the starting frequency. For example, 0.67 Hz gives round(40.2)
             // = 40 bpm, and 10 Hz gives 600 bpm.
-            double freqHz = nSelectedIndex ? 0.67 : 10;
+            double freqHz = bFreqScan ? 0.67 : 10;
             this.SetParameter(1, (decimal)freqHz, (int)(freqHz * 60.0 + 0.5));
-            bool nSelectedIndexF = uc2_25Procedure.Get4_107_1_1_1AMindray();
+            bool bStepped = uc2_25Procedure.Get4_107_1_1_1AMindray();
 
             // The 0.67 to 40 Hz scan runs only when the scan is chosen and the other option is
             // not. Otherwise a fixed sine is output. The dialog gets 'M' or 'A' from that option.
-            if (nSelectedIndex && !nSelectedIndexF)
+            if (bFreqScan && !bStepped)
             {
                 this.FreqScan(true, 0.67m, 40m, 10m);
 
@@ -637,7 +637,7 @@ namespace SingleChannelECG
 
 
             RunDlg2_25_4_107_1_1_1A instance =
-                new RunDlg2_25_4_107_1_1_1A(this, eLead, nSelectedIndex, 1, 0.67, 40, nSelectedIndexF ? 'M' : 'A', DISPLAY.mm_PER_25V);
+                new RunDlg2_25_4_107_1_1_1A(this, eLead, bFreqScan, 1, 0.67, 40, bStepped ? 'M' : 'A', DISPLAY.mm_PER_25V);
 
             Point p = formSECG.Location;
             p.Y = 35;
@@ -656,9 +656,9 @@ namespace SingleChannelECG
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
             this.SECGOutputLeadSelect(eLead);
             this.SetParameter(0.5m, 10, 600);
-            bool nSelectedIndex = uc2_25Procedure.Get4_107_1_1_1BFreqScan();
+            bool bFreqScan = uc2_25Procedure.Get4_107_1_1_1BFreqScan();
 
-            if (nSelectedIndex)
+            if (bFreqScan)
             {
                 this.FreqScan(true, 40m, 100m, 10m);
             }
@@ -671,7 +671,7 @@ namespace SingleChannelECG
             // Variants B, C and D share variant A's dialog. The letter and the band limits passed
             // in must match the scan set above.
             RunDlg2_25_4_107_1_1_1A instance =
-                new RunDlg2_25_4_107_1_1_1A(this, eLead, nSelectedIndex, 0.5, 40, 100, 'B', DISPLAY.mm_PER_25V);
+                new RunDlg2_25_4_107_1_1_1A(this, eLead, bFreqScan, 0.5, 40, 100, 'B', DISPLAY.mm_PER_25V);
 
             Point p = formSECG.Location;
             p.Y = 35;
@@ -690,9 +690,9 @@ namespace SingleChannelECG
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
             this.SECGOutputLeadSelect(eLead);
             this.SetParameter(0.25M, 10, 600);
-            bool nSelectedIndex = uc2_25Procedure.Get4_107_1_1_1CFreqScan();
+            bool bFreqScan = uc2_25Procedure.Get4_107_1_1_1CFreqScan();
 
-            if (nSelectedIndex)
+            if (bFreqScan)
             {
                 this.FreqScan(true, 100m, 150m, 10m);
             }
@@ -703,7 +703,7 @@ namespace SingleChannelECG
             }
 
             RunDlg2_25_4_107_1_1_1A instance =
-                new RunDlg2_25_4_107_1_1_1A(this, eLead, nSelectedIndex, 0.25, 100, 150, 'C', DISPLAY.mm_PER_25V);
+                new RunDlg2_25_4_107_1_1_1A(this, eLead, bFreqScan, 0.25, 100, 150, 'C', DISPLAY.mm_PER_25V);
 
             Point p = formSECG.Location;
             p.Y = 35;
@@ -723,9 +723,9 @@ namespace SingleChannelECG
             LEAD_E eLead = uc2_25Procedure.Get4_107_1_1_1ALead();
             this.SECGOutputLeadSelect(eLead);
             this.SetParameter(0.5m, 10, 600);
-            bool nSelectedIndex = uc2_25Procedure.Get4_107_1_1_1DFreqScan();
+            bool bFreqScan = uc2_25Procedure.Get4_107_1_1_1DFreqScan();
 
-            if (nSelectedIndex)
+            if (bFreqScan)
             {
                 this.FreqScan(true, 150m, 500m, 10m);
             }
@@ -736,7 +736,7 @@ namespace SingleChannelECG
             }
 
             RunDlg2_25_4_107_1_1_1A instance =
-                new RunDlg2_25_4_107_1_1_1A(this, eLead, nSelectedIndex, 0.5, 150, 500, 'D', DISPLAY.mm_PER_25V);
+                new RunDlg2_25_4_107_1_1_1A(this, eLead, bFreqScan, 0.5, 150, 500, 'D', DISPLAY.mm_PER_25V);
 
             Point p = formSECG.Location;
             p.Y = 35;
@@ -799,13 +799,13 @@ namespace SingleChannelECG
             this.SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SQUARE);
 
             int nDCOffset = uc2_25Procedure.Get4_107_2DCOffset();
-            bool nbCommonDCOffset = uc2_25Procedure.Get4_107_2CommonMode();
+            bool bCommonMode = uc2_25Procedure.Get4_107_2CommonMode();
             // A zero offset leaves the value from the reset in place, because DCOffsetSetting is
             // not called.
             if (nDCOffset != 0)
             {
                 this.DCOffsetSetting(constbDCVariable_Unchecked,
-                                    nbCommonDCOffset,
+                                    bCommonMode,
                                     nDCOffset);
 
             }
@@ -816,13 +816,13 @@ namespace SingleChannelECG
             decimal decAmplitude = uc2_25Procedure.Get4_107_2Amplitude();
 
             this.SetParameter(decAmplitude, 2, 120);
-            decimal decamplitude = uc2_25Procedure.Get4_107_2DynamicRangeTest_mV();
+            decimal decDynamicAmp = uc2_25Procedure.Get4_107_2DynamicRangeTest_mV();
             // The dynamic range test is always on in this step, at 40 Hz, using the panel's mV
             // value.
-            this.DynamicTestSetting(true, decamplitude, 40);
+            this.DynamicTestSetting(true, decDynamicAmp, 40);
             int selected_percent = uc2_25Procedure.Get4_107_2selected_percent();
 
-            RunDlg2_25_4_107_2 instance = new RunDlg2_25_4_107_2(this, nDCOffset, nbCommonDCOffset, eLead, DISPLAY.uV_PER_20MM, decAmplitude, decamplitude, selected_percent);
+            RunDlg2_25_4_107_2 instance = new RunDlg2_25_4_107_2(this, nDCOffset, bCommonMode, eLead, DISPLAY.uV_PER_20MM, decAmplitude, decDynamicAmp, selected_percent);
             Point p = formSECG.Location;
             p.Y = 35;
             instance.StartPosition = FormStartPosition.Manual;
