@@ -320,15 +320,15 @@ namespace SingleChannelECG
                 DISPLAY_SETTING = DISPLAY.DISPLAY_FULL_GAIN;
             }
 
-            RunDlg201_7_9_2_9_101b_4 uc2_27_PrcedureForm = new RunDlg201_7_9_2_9_101b_4(this, strWaveform, DISPLAY_SETTING);
+            RunDlg201_7_9_2_9_101b_4 RunForm = new RunDlg201_7_9_2_9_101b_4(this, strWaveform, DISPLAY_SETTING);
             // The run dialog takes the main window's X position and is pinned 35 pixels from the
             // top of the screen. StartPosition must be Manual, or Windows ignores the Location set
             // below.
             Point Point = formSECG.Location;
             Point.Y = 35;
-            uc2_27_PrcedureForm.StartPosition = FormStartPosition.Manual;
-            uc2_27_PrcedureForm.Location = Point;
-            uc2_27_PrcedureForm.ShowDialog();
+            RunForm.StartPosition = FormStartPosition.Manual;
+            RunForm.Location = Point;
+            RunForm.ShowDialog();
 
             // Runs once ShowDialog returns, so the simulator output is switched off whatever way
             // the dialog was closed. If the dialog throws, this line is skipped.
@@ -376,12 +376,12 @@ namespace SingleChannelECG
             }
 
 
-            RunDlg201_7_9_2_9_101b_5 uc2_27_PrcedureForm = new RunDlg201_7_9_2_9_101b_5(this, strBPM, DISPLAY_SETTING);
+            RunDlg201_7_9_2_9_101b_5 RunForm = new RunDlg201_7_9_2_9_101b_5(this, strBPM, DISPLAY_SETTING);
             Point Point = formSECG.Location;
             Point.Y = 35;
-            uc2_27_PrcedureForm.StartPosition = FormStartPosition.Manual;
-            uc2_27_PrcedureForm.Location = Point;
-            uc2_27_PrcedureForm.ShowDialog();
+            RunForm.StartPosition = FormStartPosition.Manual;
+            RunForm.Location = Point;
+            RunForm.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
@@ -421,12 +421,12 @@ namespace SingleChannelECG
             }
 
 
-            RunDlg201_7_9_2_9_101b_6 uc2_27_PrcedureForm = new RunDlg201_7_9_2_9_101b_6(this, strWaveform, DISPLAY_SETTING);
+            RunDlg201_7_9_2_9_101b_6 RunForm = new RunDlg201_7_9_2_9_101b_6(this, strWaveform, DISPLAY_SETTING);
             Point Point = formSECG.Location;
             Point.Y = 35;
-            uc2_27_PrcedureForm.StartPosition = FormStartPosition.Manual;
-            uc2_27_PrcedureForm.Location = Point;
-            uc2_27_PrcedureForm.ShowDialog();
+            RunForm.StartPosition = FormStartPosition.Manual;
+            RunForm.Location = Point;
+            RunForm.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
@@ -869,12 +869,12 @@ namespace SingleChannelECG
             SetParameter(0.5m, 25, 1500);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
 
-            RunDlg2_27_1_101_7 RunFormP3_15_3 = new RunDlg2_27_1_101_7(this, DISPLAY.DISPLAY_NO2V);
+            RunDlg2_27_1_101_7 RunForm = new RunDlg2_27_1_101_7(this, DISPLAY.DISPLAY_NO2V);
             Point Point = formSECG.Location;
             Point.Y = 35;
-            RunFormP3_15_3.StartPosition = FormStartPosition.Manual;
-            RunFormP3_15_3.Location = Point;
-            RunFormP3_15_3.ShowDialog();
+            RunForm.StartPosition = FormStartPosition.Manual;
+            RunForm.Location = Point;
+            RunForm.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
@@ -892,12 +892,12 @@ namespace SingleChannelECG
             SetParameter(1.0m, 1, (int)(dFreq * 60));
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
 
-            RunDlg2_27_1_101_8A1 RunFormP3_16_3 = new RunDlg2_27_1_101_8A1(this, dFreq, DISPLAY.DISPLAY_NO2V);
+            RunDlg2_27_1_101_8A1 RunForm = new RunDlg2_27_1_101_8A1(this, dFreq, DISPLAY.DISPLAY_NO2V);
             Point Point = formSECG.Location;
             Point.Y = 35;
-            RunFormP3_16_3.StartPosition = FormStartPosition.Manual;
-            RunFormP3_16_3.Location = Point;
-            RunFormP3_16_3.ShowDialog();
+            RunForm.StartPosition = FormStartPosition.Manual;
+            RunForm.Location = Point;
+            RunForm.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
@@ -922,12 +922,12 @@ namespace SingleChannelECG
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE_PULSE);
 
-            RunDlg2_27_1_101_8A2 RunFormP3_16_4 = new RunDlg2_27_1_101_8A2(this, nPulse, DISPLAY.DISPLAY_HALF_GAIN);
+            RunDlg2_27_1_101_8A2 RunForm = new RunDlg2_27_1_101_8A2(this, nPulse, DISPLAY.DISPLAY_HALF_GAIN);
             Point Point = formSECG.Location;
             Point.Y = 35;
-            RunFormP3_16_4.StartPosition = FormStartPosition.Manual;
-            RunFormP3_16_4.Location = Point;
-            RunFormP3_16_4.ShowDialog();
+            RunForm.StartPosition = FormStartPosition.Manual;
+            RunForm.Location = Point;
+            RunForm.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
@@ -944,12 +944,12 @@ namespace SingleChannelECG
             SetParameter(3, 1, 60);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.RECTANGLE_PULSE);
 
-            RunDlg2_27_1_101_8B RunFormP3_16_5 = new RunDlg2_27_1_101_8B(this, DISPLAY.DISPLAY_HALF_GAIN);
+            RunDlg2_27_1_101_8B RunForm = new RunDlg2_27_1_101_8B(this, DISPLAY.DISPLAY_HALF_GAIN);
             Point Point = formSECG.Location;
             Point.Y = 35;
-            RunFormP3_16_5.StartPosition = FormStartPosition.Manual;
-            RunFormP3_16_5.Location = Point;
-            RunFormP3_16_5.ShowDialog();
+            RunForm.StartPosition = FormStartPosition.Manual;
+            RunForm.Location = Point;
+            RunForm.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
@@ -966,12 +966,12 @@ namespace SingleChannelECG
             SetParameter(1, 25, 1500);
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
 
-            RunDlg2_27_1_101_9 RunFormP3_17_2 = new RunDlg2_27_1_101_9(this, eLead, DISPLAY.DISPLAY_NO2V);
+            RunDlg2_27_1_101_9 RunForm = new RunDlg2_27_1_101_9(this, eLead, DISPLAY.DISPLAY_NO2V);
             Point Point = formSECG.Location;
             Point.Y = 35;
-            RunFormP3_17_2.StartPosition = FormStartPosition.Manual;
-            RunFormP3_17_2.Location = Point;
-            RunFormP3_17_2.ShowDialog();
+            RunForm.StartPosition = FormStartPosition.Manual;
+            RunForm.Location = Point;
+            RunForm.ShowDialog();
 
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.OFF);
 
@@ -993,20 +993,20 @@ namespace SingleChannelECG
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
 
             int nFreq = uc2_27Procedure.Get1_101_11BaselineFreq();
-            bool b71Hz, b100Hz;
-            // A mains frequency of 50 turns on the flag named for 71 Hz. Any other value, not just
-            // 60, turns on the flag named for 100 Hz, so exactly one of the two is always set.
+            bool b50Hz, b60Hz;
+            // A mains frequency of 50 turns on the 50 Hz flag. Any other value, not just 60, turns
+            // on the 60 Hz flag, so exactly one of the two is always set.
             if (50 == nFreq)
             {
-                b71Hz = true;
-                b100Hz = false;
+                b50Hz = true;
+                b60Hz = false;
             }
             else
             {
-                b71Hz = false;
-                b100Hz = true;
+                b50Hz = false;
+                b60Hz = true;
             }
-            BaselineSetting(true, false, 0.1m, b71Hz, b100Hz, false, false);// loop 使用
+            BaselineSetting(true, false, 0.1m, b50Hz, b60Hz, false, false);// loop 使用
 
             float fDuration = uc2_27Procedure.Get1_101_11Duration();
             RunDlg2_27_1_101_11 RunForm = new RunDlg2_27_1_101_11(this, nFreq, eLead, fDuration, DISPLAY.DISPLAY_HALF_GAIN);
