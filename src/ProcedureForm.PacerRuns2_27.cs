@@ -36,15 +36,15 @@ namespace SingleChannelECG
             SetParameter(0, new decimal(0.15), 90);
 
             // ( 4. ) Adjustify values via Pacing Property
-            double dPacePeakAmplitude = 0;
-            // The ref argument receives the peak amplitude. The return value is the amplitude
+            double dPaceDuration = 0;
+            // The ref argument receives the pacing duration. The return value is the amplitude
             // setting that PaceSetting takes.
-            int nPaceAmplitude = uc2_27Procedure.Get1_101_12PacingAmp(ref dPacePeakAmplitude);
-            PaceSetting(100, nPaceAmplitude, (decimal)dPacePeakAmplitude, new decimal(0.2), 0, 90,true);
+            int nPaceAmplitude = uc2_27Procedure.Get1_101_12PacingAmp(ref dPaceDuration);
+            PaceSetting(100, nPaceAmplitude, (decimal)dPaceDuration, new decimal(0.2), 0, 90,true);
             // Output is enabled only after lead, parameters and pacing are set, so the signal
             // never starts with half-applied settings.
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
-            RunDlg2_27_1_101_12 dlg = new RunDlg2_27_1_101_12(this, nPaceAmplitude, dPacePeakAmplitude, lead, DISPLAY.CENTER);
+            RunDlg2_27_1_101_12 dlg = new RunDlg2_27_1_101_12(this, nPaceAmplitude, dPaceDuration, lead, DISPLAY.CENTER);
             // The dialog takes its X from the simulator window and sits at a fixed Y of 35, so it
             // stays near the top of the screen above the simulator.
             System.Drawing.Point firstLoc = formSECG.Location;
@@ -276,12 +276,12 @@ namespace SingleChannelECG
             //          additional characteristics of the pseudo-ECG may be needed, 
             //          e.g. universal HR noise (typically 10 - 50 Hz) and HR offset on the 10mm/mV scale
             //          Initial example: Normal interference level and adult
-            int interf_lv = uc2_27Procedure.Get1_101_15A_Int();
-            // The interference level and the adult/child choice are passed unchanged to the "AHR"
+            int interval_s = uc2_27Procedure.Get1_101_15A_Int();
+            // The interval in seconds and the adult/child choice are passed unchanged to the "AHR"
             // sequence.
             bool bAdult = uc2_27Procedure.Get1_101_15A_if_adult_use();
             // ( 2. ) Dlg12
-            AutocyclePacing dlg = new AutocyclePacing("AHR",interf_lv, bAdult);
+            AutocyclePacing dlg = new AutocyclePacing("AHR",interval_s, bAdult);
             dlg.SECG = formSECG;
             dlg.ShowDialog();
             dlg.Close();
@@ -388,11 +388,11 @@ namespace SingleChannelECG
             double amp_cm = uc2_27Procedure.Get1_101_16Amp();
             double freqHz = uc2_27Procedure.Get1_101_16Freq();
 
-            bool bSineOrTriangle = uc2_27Procedure.Is1_101_16_Triangle(); // else sine wave
+            bool bTriangle = uc2_27Procedure.Is1_101_16_Triangle(); // else sine wave
             // The rate is the frequency expressed per minute and truncated by the int cast. For
             // example, 1.5 Hz gives 90 and 0.67 Hz gives 40 (40.2 truncated).
             SetParameter((decimal)amp_cm, (decimal)freqHz, (int)(freqHz*60));
-            if (bSineOrTriangle) SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
+            if (bTriangle) SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
             else SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
 
             // The dialog position follows the amplitude: below 2 cm it is BOTTOM, from 2 up to
@@ -404,7 +404,7 @@ namespace SingleChannelECG
             else dptype = DISPLAY.TOP;
 
             // ( 2. ) Dlg15: 
-            RunDlg2_27_1_101_16 dlg = new RunDlg2_27_1_101_16(this, amp_cm, freqHz, bSineOrTriangle, false, lead, dptype);
+            RunDlg2_27_1_101_16 dlg = new RunDlg2_27_1_101_16(this, amp_cm, freqHz, bTriangle, false, lead, dptype);
             System.Drawing.Point firstLoc = formSECG.Location;
             firstLoc.Y = 35;
             dlg.StartPosition = FormStartPosition.Manual;
@@ -431,9 +431,9 @@ namespace SingleChannelECG
             // fix: amplitude and frequency
             double amp_cm = 1;
             double freqHz = 1;
-            bool bSineOrTriangle = uc2_27Procedure.Is1_101_16_AR_Triangle(); // else sine wave
+            bool bTriangle = uc2_27Procedure.Is1_101_16_AR_Triangle(); // else sine wave
             SetParameter((decimal)amp_cm, (decimal)freqHz, (int)(freqHz * 60));
-            if (bSineOrTriangle) SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
+            if (bTriangle) SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
             else SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
 
             DISPLAY dptype = DISPLAY.BOTTOM;
@@ -442,7 +442,7 @@ namespace SingleChannelECG
             else dptype = DISPLAY.TOP;
 
             // ( 2. ) Dlg15E: Except the dlg15, this one will not show the range-of-amplitude 
-            RunDlg2_27_1_101_16Tri dlg = new RunDlg2_27_1_101_16Tri(this, lead, bSineOrTriangle, dptype);
+            RunDlg2_27_1_101_16Tri dlg = new RunDlg2_27_1_101_16Tri(this, lead, bTriangle, dptype);
             System.Drawing.Point firstLoc = formSECG.Location;
             firstLoc.Y = 35;
             dlg.StartPosition = FormStartPosition.Manual;
@@ -470,9 +470,9 @@ namespace SingleChannelECG
             double amp_cm = uc2_27Procedure.Get1_101_16_TestAmp();
             double freqHz = uc2_27Procedure.Get1_101_16Freq();
 
-            bool bSineOrTriangle = uc2_27Procedure.Is1_101_16_Triangle(); // else sine wave
+            bool bTriangle = uc2_27Procedure.Is1_101_16_Triangle(); // else sine wave
             SetParameter((decimal)amp_cm, (decimal)freqHz, (int)(freqHz * 60));
-            if (bSineOrTriangle) SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
+            if (bTriangle) SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
             else SECGMainOutputEnable(MAIN_OUTPUT_SELECT.SINE);
 
             DISPLAY dptype = DISPLAY.BOTTOM;
@@ -481,7 +481,7 @@ namespace SingleChannelECG
             else dptype = DISPLAY.TOP;
 
             // ( 2. ) Dlg15: (Test)
-            RunDlg2_27_1_101_16 dlg = new RunDlg2_27_1_101_16(this, amp_cm, freqHz, bSineOrTriangle, true, lead, dptype);
+            RunDlg2_27_1_101_16 dlg = new RunDlg2_27_1_101_16(this, amp_cm, freqHz, bTriangle, true, lead, dptype);
             System.Drawing.Point firstLoc = formSECG.Location;
             firstLoc.Y = 35;
             dlg.StartPosition = FormStartPosition.Manual;
@@ -671,22 +671,22 @@ namespace SingleChannelECG
         /// </summary>
         private ShowSetting REF_2_27_1_101_1()
         {
-            ShowSetting n = new ShowSetting(this);
+            ShowSetting showForm = new ShowSetting(this);
 
             // The title and content boxes use the shared two-line layout before any text is set.
-            n.tboxSECGConfigTitle.Size = m_sTestSeq2LineTitleSize;
-            n.tboxSECGConfigTitle.Location = m_sTestSeq2LineTitleLoc;
+            showForm.tboxSECGConfigTitle.Size = m_sTestSeq2LineTitleSize;
+            showForm.tboxSECGConfigTitle.Location = m_sTestSeq2LineTitleLoc;
 
-            n.tboxSECGConfig.Size = m_sTestSeq2LineContentSize;
-            n.tboxSECGConfig.Location = m_sTestSeq2LineContentLoc;
+            showForm.tboxSECGConfig.Size = m_sTestSeq2LineContentSize;
+            showForm.tboxSECGConfig.Location = m_sTestSeq2LineContentLoc;
 
             // The culture name must match exactly, so only "zh-Hans" and "zh-Hant" get Chinese
             // text. Every other culture, including specific ones such as "zh-CN", falls through to
             // English.
             if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans")
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.1 信号重建的准确度\r\n";
-                n.tboxSECGConfig.Text = "    0) ECG设定为10mm/mV及25mm/s " + 
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.1 信号重建的准确度\r\n";
+                showForm.tboxSECGConfig.Text = "    0) ECG设定为10mm/mV及25mm/s " + 
                                           "\r\n    1) 输入满格电压为 Vfull mm 则 Vtest= 0.1 x Vfull当导联线输出电压 " +
                                           "\r\n    2) 选择RA当导联线输出 " +
                                           "\r\n    3) 输出三角波(Vtest mV, 2Hz)，然后测量 Vpp 为 Vreal mm " +
@@ -701,8 +701,8 @@ namespace SingleChannelECG
             }
             else if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hant")
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.1 信號重建的準確度\r\n";
-                n.tboxSECGConfig.Text = "    0) ECG設定為10mm/mV及25mm/s " +
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.1 信號重建的準確度\r\n";
+                showForm.tboxSECGConfig.Text = "    0) ECG設定為10mm/mV及25mm/s " +
                                           "\r\n    1) 輸入滿格電壓為Vfull mm 則 Vtest= 0.1 x Vfull當導聯線輸出電壓 " +
                                           "\r\n    2) 選擇RA當導聯線輸出 " +
                                           "\r\n    3) 輸出三角波(Vtest mV, 2Hz)，然後測量 Vpp 為 Vreal mm " +
@@ -716,8 +716,8 @@ namespace SingleChannelECG
             }
             else
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.1 Accuracy of signal reproduction\r\n";
-                n.tboxSECGConfig.Text = "  1) Setup ECG to 10mm/mV and 25mm/s " +
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.1 Accuracy of signal reproduction\r\n";
+                showForm.tboxSECGConfig.Text = "  1) Setup ECG to 10mm/mV and 25mm/s " +
                                           "\r\n  2) Input display 100% full scale in mm as R (e.g. 40mm) " +
                                           "\r\n  3) Output 2Hz Triangle wave, (0.1 * R) mV (e.g. 4 mV) to RA " +
                                           "\r\n  4) Push “Test” button, adjust “Amplitude” until lead II display 100% full scale R mm " +
@@ -731,11 +731,11 @@ namespace SingleChannelECG
 
                 // The English text has more lines than the Chinese, so the box is made taller and
                 // the window wider only in this branch.
-                n.tboxSECGConfig.Height = 420;    // over-ride the default size
-                n.Width += 50;
+                showForm.tboxSECGConfig.Height = 420;    // over-ride the default size
+                showForm.Width += 50;
             }
-            n.Show();
-            return n;
+            showForm.Show();
+            return showForm;
         }
 
         /// <summary>
@@ -744,18 +744,18 @@ namespace SingleChannelECG
         /// </summary>
         private ShowSetting REF_2_27_1_101_2()
         {
-            ShowSetting n = new ShowSetting(this);
+            ShowSetting showForm = new ShowSetting(this);
 
-            n.tboxSECGConfigTitle.Size = m_sTestSeq2LineTitleSize;
-            n.tboxSECGConfigTitle.Location = m_sTestSeq2LineTitleLoc;
+            showForm.tboxSECGConfigTitle.Size = m_sTestSeq2LineTitleSize;
+            showForm.tboxSECGConfigTitle.Location = m_sTestSeq2LineTitleLoc;
 
-            n.tboxSECGConfig.Size = m_sTestSeq2LineContentSize;
-            n.tboxSECGConfig.Location = m_sTestSeq2LineContentLoc;
+            showForm.tboxSECGConfig.Size = m_sTestSeq2LineContentSize;
+            showForm.tboxSECGConfig.Location = m_sTestSeq2LineContentLoc;
 
             if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans")
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.2 输入动态范围及差动偏移电压\r\n";
-                n.tboxSECGConfig.Text = "    0) ECG设定为10mm/mV及25mm/s " +
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.2 输入动态范围及差动偏移电压\r\n";
+                showForm.tboxSECGConfig.Text = "    0) ECG设定为10mm/mV及25mm/s " +
                                           "\r\n    1) 输入满格电压为Vfull mm则Vp-v= 0.1 x Vfull x 0.8当导联线输出电压 " +
                                           "\r\n    2) 选择RA当导联线输出 " +
                                           "\r\n    3) 输出三角波(Vp-v mV, 16Hz)，然后测量Vpp为参考电压Vref " +
@@ -765,8 +765,8 @@ namespace SingleChannelECG
             }
             else if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hant")
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.2 輸入動態範圍及差動偏移電壓\r\n";
-                n.tboxSECGConfig.Text = "    0) ECG設定為10mm/mV及25mm/s " +
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.2 輸入動態範圍及差動偏移電壓\r\n";
+                showForm.tboxSECGConfig.Text = "    0) ECG設定為10mm/mV及25mm/s " +
                                           "\r\n    1) 輸入滿格電壓為Vfull mm則Vp-v= 0.1 x Vfull x 0.8當導聯線輸出電壓 " +
                                           "\r\n    2) 選擇RA當導聯線輸出 " +
                                           "\r\n    3) 輸出三角波(Vp-v mV, 16Hz)，然後測量Vpp為參考電壓Vref " +
@@ -776,9 +776,9 @@ namespace SingleChannelECG
             }
             else
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.2 Input dynamic range and differential offset voltage\r\n";
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.2 Input dynamic range and differential offset voltage\r\n";
                 // Example from the text: R = 40 mm gives 0.1 × 0.8 × 40 = 3.2 mV.
-                n.tboxSECGConfig.Text = "    1) Setup ECG to 10mm/mV and 25mm/s. " +
+                showForm.tboxSECGConfig.Text = "    1) Setup ECG to 10mm/mV and 25mm/s. " +
                                         "\r\n    2) Input display 100% full scale in mm as R (e.g. 40mm)." +
                                         "\r\n    3) Select “Triangle” or “Sine” wave. " +
                                         "\r\n    4) Output 16Hz Triangle or sine, (0.1 * 0.8R) mV (e.g. 3.2 mV) to RA." +
@@ -788,8 +788,8 @@ namespace SingleChannelECG
                                         "\r\n    8) Set -300 mV DC offset, measure lead II amplitude A, confirm A within ±10% of Aref. " +
                                         "\r\n    9) Repeat for all leads (LA/LL/V1 to V6 if available).";
             }
-            n.Show();
-            return n;
+            showForm.Show();
+            return showForm;
         }
 
         /// <summary>
@@ -798,18 +798,18 @@ namespace SingleChannelECG
         /// </summary>
         private ShowSetting REF_2_27_1_101_3()
         {
-            ShowSetting n = new ShowSetting(this);
+            ShowSetting showForm = new ShowSetting(this);
 
-            n.tboxSECGConfigTitle.Size = m_sTestSeq2LineTitleSize;
-            n.tboxSECGConfigTitle.Location = m_sTestSeq2LineTitleLoc;
+            showForm.tboxSECGConfigTitle.Size = m_sTestSeq2LineTitleSize;
+            showForm.tboxSECGConfigTitle.Location = m_sTestSeq2LineTitleLoc;
 
-            n.tboxSECGConfig.Size = m_sTestSeq2LineContentSize;
-            n.tboxSECGConfig.Location = m_sTestSeq2LineContentLoc;
+            showForm.tboxSECGConfig.Size = m_sTestSeq2LineContentSize;
+            showForm.tboxSECGConfig.Location = m_sTestSeq2LineContentLoc;
 
             if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans")
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.3 输入阻抗\r\n";
-                n.tboxSECGConfig.Text = "    0) ECG设定为10mm/mV及25mm/s " + 
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.3 输入阻抗\r\n";
+                showForm.tboxSECGConfig.Text = "    0) ECG设定为10mm/mV及25mm/s " + 
                                          "\r\n    1) 输入满格电压为Vfull mm则Vp-v= 0.1 x Vfull x 0.8当导联线输出电压 " +
                                          "\r\n    2) 选择正弦波输出 (Vp-v mV, 0.67 Hz) " +
                                          "\r\n    3) 选择RA,LA,LL,V1,V2,V3,V4,V5,V6当导联线输出及测量Vref " +
@@ -821,8 +821,8 @@ namespace SingleChannelECG
             }
             else if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hant")
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.3 輸入阻抗\r\n";
-                n.tboxSECGConfig.Text = "    0) ECG設定為10mm/mV及25mm/s " +
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.3 輸入阻抗\r\n";
+                showForm.tboxSECGConfig.Text = "    0) ECG設定為10mm/mV及25mm/s " +
                                           "\r\n    1) 輸入滿格電壓為Vfull mm則Vp-v= 0.1 x Vfull x 0.8當導聯線輸出電壓 " +
                                           "\r\n    2) 選擇正弦波輸出 (Vp-v mV, 0.67 Hz) " +
                                           "\r\n    3) 選擇RA,LA,LL,V1,V2,V3,V4,V5,V6當導聯線輸出及測量Vref " +
@@ -834,8 +834,8 @@ namespace SingleChannelECG
             }
             else
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.3 Input impedance\r\n";
-                n.tboxSECGConfig.Text = "    1) Setup ECG to 10mm/mV and 25mm/s." +
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.3 Input impedance\r\n";
+                showForm.tboxSECGConfig.Text = "    1) Setup ECG to 10mm/mV and 25mm/s." +
                                         "\r\n    2) This test is sensitive to noise, please check of set up grounding and shielding of cable, AC filter, if available should be turn on " +
                                         "\r\n    3) Input display 100% full scale in mm as R (e.g. 40mm). " +
                                         "\r\n    4) Output 0.67Hz sine, (0.1 * 0.8R) mV (e.g. 3.2 mV) to RA " +
@@ -847,8 +847,8 @@ namespace SingleChannelECG
                                         "\r\n   10) Change output sine wave frequency to 40Hz " + 
                                         "\r\n   11) Repeat 4) to 9) "; 
             }
-            n.Show();
-            return n;
+            showForm.Show();
+            return showForm;
         }
 
         /// <summary>
@@ -857,40 +857,40 @@ namespace SingleChannelECG
         /// </summary>
         private ShowSetting REF_2_27_1_101_5()
         {
-            ShowSetting n = new ShowSetting(this);
+            ShowSetting showForm = new ShowSetting(this);
 
-            n.tboxSECGConfigTitle.Size = m_sTestSeq2LineTitleSize;
-            n.tboxSECGConfigTitle.Location = m_sTestSeq2LineTitleLoc;
+            showForm.tboxSECGConfigTitle.Size = m_sTestSeq2LineTitleSize;
+            showForm.tboxSECGConfigTitle.Location = m_sTestSeq2LineTitleLoc;
 
-            n.tboxSECGConfig.Size = m_sTestSeq2LineContentSize;
-            n.tboxSECGConfig.Location = m_sTestSeq2LineContentLoc;
+            showForm.tboxSECGConfig.Size = m_sTestSeq2LineContentSize;
+            showForm.tboxSECGConfig.Location = m_sTestSeq2LineContentLoc;
 
             if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans")
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.5 多通道串扰";
-                n.tboxSECGConfig.Text = "    1) 选择RA,LA,LL,V1,V2,V3,V4,V5,V6当导联线输出 " +
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.5 多通道串扰";
+                showForm.tboxSECGConfig.Text = "    1) 选择RA,LA,LL,V1,V2,V3,V4,V5,V6当导联线输出 " +
                                           "\r\n    2) 选择三角波输出 (2.5 mV, 30 Hz) " +
                                           "\r\n    3) 测量导联 I, II, III 的Vpp，" +
                                           "及除了所选的V导联外的所有导联的Vpp \r\n";
             }
             else if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hant")
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.5 多通道串擾";
-                n.tboxSECGConfig.Text = "    1) 選擇RA,LA,LL,V1,V2,V3,V4,V5,V6當導聯線輸出" +
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.5 多通道串擾";
+                showForm.tboxSECGConfig.Text = "    1) 選擇RA,LA,LL,V1,V2,V3,V4,V5,V6當導聯線輸出" +
                                           "\r\n    2) 選擇三角波輸出 (2.5 mV, 30 Hz) " + 
                                           "\r\n    3) 測量導聯 I, II, III 的Vpp，" +
                                           "及除了所選的V導聯外的所有導聯的Vpp \r\n";
             }
             else
             {
-                n.tboxSECGConfigTitle.Text = "201.12.1.101.5 Multichannel crosstalk";
-                n.tboxSECGConfig.Text = "    1) Select LL+V1,RA+V1,LA+V1,V1,V2,V3,V4,V5 or V6 as the output lead wire. " +
+                showForm.tboxSECGConfigTitle.Text = "201.12.1.101.5 Multichannel crosstalk";
+                showForm.tboxSECGConfig.Text = "    1) Select LL+V1,RA+V1,LA+V1,V1,V2,V3,V4,V5 or V6 as the output lead wire. " +
                                         "\r\n    2) Select triangle wave(2.5 mV , 30 Hz) as the output. " +
                                         "\r\n    3) Measure amplitude A (mm) of Lead I, III, II, and all leads except the selected " +
                                         " \r\n         output V lead, A should be <1.25mm.";
             }
-            n.Show();
-            return n;
+            showForm.Show();
+            return showForm;
         }
     }
 }
