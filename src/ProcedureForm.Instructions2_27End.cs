@@ -642,7 +642,7 @@ namespace SingleChannelECG
             // _fEntHR is in hertz here; SetParameter receives it times 60 as a rate per minute, so
             // 10.4 Hz becomes 624. The dialog receives the unscaled 10.4.
             _fEntHR = 10.400000;
-            SetParameter((decimal)_fAmp, (decimal)1, (int)(_fEntHR * 60));
+            SetParameter((decimal)_fAmp, 1, (int)(_fEntHR * 60));
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
 
             // The display channel height is chosen from the amplitude: below 2 gives 02_MV, from 2
@@ -705,7 +705,7 @@ namespace SingleChannelECG
             // 6.25 Hz times 60 gives 375 per minute, the value passed to SetParameter; the dialog
             // still gets 6.25.
             _fEntHR = 6.25; //375 BPM
-            SetParameter((decimal)_fAmp, (decimal)1, (int)(_fEntHR * 60));
+            SetParameter((decimal)_fAmp, 1, (int)(_fEntHR * 60));
             SECGMainOutputEnable(MAIN_OUTPUT_SELECT.TRIANGLE);
 
             // This uses the same amplitude thresholds as RUN_2_47_4_101, so 2 selects 04_MV and 4

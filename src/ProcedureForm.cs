@@ -152,10 +152,9 @@ namespace SingleChannelECG
 
         public void SECGMainOutputEnable(MAIN_OUTPUT_SELECT enumMainOutputSelect)
         {
-            int nTemp = (int)enumMainOutputSelect;
             // The enum value is used directly as the index into MainOutput, so MAIN_OUTPUT_SELECT
             // values must line up with the order of the output buttons.
-            formSECG.MainOutput[nTemp].Select();
+            formSECG.MainOutput[(int)enumMainOutputSelect].Select();
             return;
         }
 
